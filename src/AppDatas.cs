@@ -1,6 +1,6 @@
 namespace QuaveLio
 {
-    using QuaveLio.PublicUser;
+    using PublicUser;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using QuaveLio.Properties;
-using Dosu;
-using QuaveLio.dosu;
-
+using static QuaveLio.PrintWaku;
 namespace QuaveLio
 {
     public partial class Form1 : Form

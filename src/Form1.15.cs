@@ -7,11 +7,6 @@ using System.Drawing.Printing;
 
 using System.Threading;
 
-using eidenNs;
-using GraphicsNs;
-using myToolBarNs;
-using CrossLineCommon;
-
 namespace QuaveLio
 {
 	public partial class Form1 : System.Windows.Forms.Form

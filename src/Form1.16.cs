@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
-using kageCls;
 namespace QuaveLio
 {
 	public partial class Form1 : Form

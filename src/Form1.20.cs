@@ -3,6 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
+using static QuaveLio.PrintWaku;
 
 namespace QuaveLio
 {

@@ -13,22 +13,6 @@ namespace QuaveLio
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 
-		//モードの状態の宣言
-		enum GMode {
-			Nashi,
-			File,
-			Zahyou,
-			Shakudo,
-			Hyouji,
-			Gazou,
-			Kigou,
-			Moji,
-			Sen,
-			Ten,
-			Insatu,
-			Zukei
-		};
-
 		/// <summary>
 		/// Stores the mode before switching so GM and the help keyword stay in step. Each mode
 		/// points context help at the top anchor of its own page; Nashi uses the view page.

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using static QuaveLio.PrintWaku;
 
 namespace QuaveLio
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DataBase;
-
 namespace QuaveLio {
     public partial class Form1 : Form {
 

@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
+using static QuaveLio.PrintWaku;
 
 
 namespace QuaveLio

@@ -71,17 +71,6 @@ namespace QuaveLio
         Nasi, Undo, Redo
     }
     /// <summary>
-    /// プリントマージン
-    /// </summary>
-    public enum PrnMargin
-    {
-        /// <summary>
-        /// The values are implicit, 0 to 3 in declared order, so inserting or reordering members
-        /// changes any stored or cast index.
-        /// </summary>
-        L, R, T, B
-    }
-    /// <summary>
     /// プリンタメーカー
     /// </summary>
     public enum PrinterMaker
@@ -219,46 +208,5 @@ namespace QuaveLio
         /// member added after it.
         /// </summary>
         ZenShuu,
-    }
-    /// <summary>
-    /// 印刷縮尺
-    /// </summary>
-    public enum PrnShukushaku
-    {
-        /// <summary>
-        /// Scales take implicit values 0 to 14 in declared order. Nasi, value 0, is the default, so
-        /// inserting a scale shifts every later number.
-        /// </summary>
-        Nasi,
-        Sen,
-        NiSen,
-        GoSen,
-        NanaSenGoHyaku,
-        Man,
-        ManNiSenGohyaku,
-        ManGoSen,
-        ManNanaSenGohyaku,
-        NiMan,
-        NiManGoSen,
-        SanMan,
-        YonMan,
-        GoMan,
-        JuuMan
-    }
-    /// <summary>
-    /// 印刷枠分割指定
-    /// </summary>
-    public enum PrnWari
-    {
-        /// <summary>
-        /// The first member, I, is value 0 and the default. Members are numbered by position, not
-        /// by the numeral in their name.
-        /// </summary>
-        I,
-        II,
-        IV,
-        VI,
-        VIII,
-        IX
     }
 }
