@@ -590,7 +590,7 @@ namespace QuaveLio
 						ClearJihokuTextbox();
 					}
 				}
-				RedrawIm(RedrawFrg: true);
+				RedrawIm(true);
 			}
 		}
 
@@ -604,7 +604,7 @@ namespace QuaveLio
 			ZahyouClear();
 			ZahyouInFrg = false;
 			JihokuInFrg = false;
-			RedrawIm(RedrawFrg: false);
+			RedrawIm(false);
 		}
 
 		private void ZahyouClear()

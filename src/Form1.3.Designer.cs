@@ -102,16 +102,16 @@ namespace QuaveLio {
             SenLayerNames = new string[SenSum];
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
-            Zahyou1 = new Form1.ZahyouPlus(); // 視座標描画開始
-            Zahyou2 = new Form1.ZahyouPlus(); // 視座標描画終了
-            Shukushaku1 = new Form1.ZahyouPlus(); // 視縮尺描画開始
-            Shukushaku2 = new Form1.ZahyouPlus(); // 視縮尺描画終了
-            Mae1 = new Form1.ZahyouPlus(); // 前視座標描画
-            Mae2 = new Form1.ZahyouPlus(); // 前縮尺描画
-            ZLeftTop = new Form1.Zahyou();
-            ZLeftBtm = new Form1.Zahyou();
-            ZRightTop = new Form1.Zahyou();
-            ZRightBtm = new Form1.Zahyou();
+            Zahyou1 = new ZahyouPlus(); // 視座標描画開始
+            Zahyou2 = new ZahyouPlus(); // 視座標描画終了
+            Shukushaku1 = new ZahyouPlus(); // 視縮尺描画開始
+            Shukushaku2 = new ZahyouPlus(); // 視縮尺描画終了
+            Mae1 = new ZahyouPlus(); // 前視座標描画
+            Mae2 = new ZahyouPlus(); // 前縮尺描画
+            ZLeftTop = new Zahyou();
+            ZLeftBtm = new Zahyou();
+            ZRightTop = new Zahyou();
+            ZRightBtm = new Zahyou();
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
             MemoriW = 0;
@@ -128,7 +128,7 @@ namespace QuaveLio {
                 }
             }
             HyoujiCheck = new bool[hyoujiCnt];
-            AppDatas1 = new Form1.AppDatas(HyoujiCheck.Length);
+            AppDatas1 = new AppDatas(HyoujiCheck.Length);
             SenHyoujiBuf = new bool[SenSum];
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
@@ -174,10 +174,10 @@ namespace QuaveLio {
             pnlHyoujiSettei.Dock = System.Windows.Forms.DockStyle.Bottom;
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
-            ImgList = new System.Collections.Generic.List<Form1.TuikaImage>();
-            AddImg = new System.Collections.Generic.List<Form1.TuikaImage>();
-            OnMapImgList = new System.Collections.Generic.List<Form1.GamenImage>();
-            AddImgList = new System.Collections.Generic.List<Form1.GamenImage>();
+            ImgList = new System.Collections.Generic.List<TuikaImage>();
+            AddImg = new System.Collections.Generic.List<TuikaImage>();
+            OnMapImgList = new System.Collections.Generic.List<GamenImage>();
+            AddImgList = new System.Collections.Generic.List<GamenImage>();
             pnlGazou.Dock = System.Windows.Forms.DockStyle.Bottom;
             GEXRect = new Form1.AngleRect();
             KakudoR = new Form1.AngleRect();
@@ -187,11 +187,11 @@ namespace QuaveLio {
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
             pnlKigou.Dock = System.Windows.Forms.DockStyle.Bottom;
-            KigouList = new System.Collections.Generic.List<Form1.TizuKigouImage>();
-            OnMapKigouList = new System.Collections.Generic.List<Form1.GamenImage>();
-            AddKigouList = new System.Collections.Generic.List<Form1.GamenImage>();
+            KigouList = new System.Collections.Generic.List<TizuKigouImage>();
+            OnMapKigouList = new System.Collections.Generic.List<GamenImage>();
+            AddKigouList = new System.Collections.Generic.List<GamenImage>();
             for (int i = 0; i < 174; i++) {
-                KigouList.Add(new Form1.TizuKigouImage());
+                KigouList.Add(new TizuKigouImage());
             }
             KigouList[0].Bmp = new System.Drawing.Bitmap(QuaveLio.Properties.Resources.k01);
             KigouList[1].Bmp = new System.Drawing.Bitmap(QuaveLio.Properties.Resources.k02);
@@ -427,13 +427,13 @@ namespace QuaveLio {
             }
             QuaveLioFonts.Dispose();
             FontIx = lstFontName.Items.IndexOf(System.Drawing.SystemFonts.DefaultFont.FontFamily.Name);
-            OnMapStrList = new System.Collections.Generic.List<Form1.GamenStr>();
-            AddStrList = new System.Collections.Generic.List<Form1.GamenStr>();
+            OnMapStrList = new System.Collections.Generic.List<GamenStr>();
+            AddStrList = new System.Collections.Generic.List<GamenStr>();
             StrFrgReset();
-            DefaultYaKeijou = Form1.YaKeijou.Yajirusi;
-            DefaultMoji = new Form1.GamenStr();
-            DefaultMojiStyle = new Form1.GamenStr();
-            SDT = new Form1.SenDousaTrace();
+            DefaultYaKeijou = YaKeijou.Yajirusi;
+            DefaultMoji = new GamenStr();
+            DefaultMojiStyle = new GamenStr();
+            SDT = new SenDousaTrace();
             YaMotoPoints = new System.Drawing.Point[8];
             for (int i = 1; i < SenSum; i++) {
                 cbxLinkLayerMoji.Items.Add(i.ToString());
@@ -441,7 +441,7 @@ namespace QuaveLio {
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
             pnlSen.Dock = System.Windows.Forms.DockStyle.Bottom;
-            OnMapLineList = new System.Collections.Generic.List<Form1.GamenLine>();
+            OnMapLineList = new System.Collections.Generic.List<GamenLine>();
             GamenLine gsn;
             for (int i = 0; i < SenSum; i++) {
                 gsn = new GamenLine();
@@ -460,11 +460,11 @@ namespace QuaveLio {
             spWindow.ProgressStep = spCount++;
             System.Windows.Forms.Application.DoEvents();
             pnlTen.Dock = System.Windows.Forms.DockStyle.Bottom;
-            OnMapTenList = new System.Collections.Generic.List<Form1.GamenTen>();
-            AddTen = new System.Collections.Generic.List<Form1.GamenTen>();
-            DefaultTen = new Form1.GamenTen();
-            DefaultTenStyle = new Form1.GamenTen();
-            EditTen = new Form1.GamenTen();
+            OnMapTenList = new System.Collections.Generic.List<GamenTen>();
+            AddTen = new System.Collections.Generic.List<GamenTen>();
+            DefaultTen = new GamenTen();
+            DefaultTenStyle = new GamenTen();
+            EditTen = new GamenTen();
             lstHoushaPitch.Items.Add("自動");
             for (int i = 1; i < HoushaPitch.Length; i++) {
                 lstHoushaPitch.Items.Add(HoushaPitch[i] + "°");
@@ -479,8 +479,8 @@ namespace QuaveLio {
             System.Windows.Forms.Application.DoEvents();
             pnlInsatu.Dock = System.Windows.Forms.DockStyle.Bottom;
             InsatuWaku = new PrintWaku();
-            OnMapPrnList = new System.Collections.Generic.List<Form1.PrintWaku>();
-            AddPrnList = new System.Collections.Generic.List<Form1.PrintWaku>();
+            OnMapPrnList = new System.Collections.Generic.List<PrintWaku>();
+            AddPrnList = new System.Collections.Generic.List<PrintWaku>();
             PageSet1 = new System.Drawing.Printing.PageSettings();
             PWaku = new System.Drawing.Rectangle();
             HyoudaiWaku = new System.Drawing.Rectangle();

@@ -38,7 +38,7 @@ namespace QuaveLio {
         private void DousaAdd( SenDousaTrace AddT ) {
             // A new change removes every redo entry after UndoPointer, then becomes the newest
             // entry, as in a normal undo stack.
-            if ( AddT.Betu == SenDousaBetu.SenHenkou ) {
+            if ( AddT.Betu == DousaBetu.Nasi ) {
                 if ( UndoPointer < SenDousaTraceList.Count - 1 ) {
                     for ( int i = SenDousaTraceList.Count - 1; i > UndoPointer; i-- )
                         SenDousaTraceList.RemoveAt( i );

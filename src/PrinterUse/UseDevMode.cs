@@ -157,11 +157,21 @@ namespace PrinterUse
             Win32API.GlobalUnlock(MPtr);
         }
         /// <summary>
+        /// 設定情報のハンドル取得（無いときは IntPtr.Zero）
+        /// </summary>
+        private IntPtr GetHdevmode()
+        {
+            // Mono on Linux has no device-mode block and throws NotImplementedException; a zero
+            // handle reads as nothing, so the callers' catch treats the block as size 0.
+            try { return PSet.GetHdevmode(); }
+            catch (NotImplementedException) { return IntPtr.Zero; }
+        }
+        /// <summary>
         /// 設定情報の基本バイトサイズ取得メソッド
         /// </summary>
         public void GetDevModeSize()
         {
-            IntPtr MPtr = PSet.GetHdevmode();
+            IntPtr MPtr = GetHdevmode();
             IntPtr lpDevMode = Win32API.GlobalLock(MPtr);
             try
             {
@@ -188,7 +198,7 @@ namespace PrinterUse
         /// </summary>
         public unsafe void GetDevModeToBytes(ref byte[] ByteData)
         {
-            IntPtr MPtr = PSet.GetHdevmode();
+            IntPtr MPtr = GetHdevmode();
             IntPtr lpDevMode = Win32API.GlobalLock(MPtr);
             try
             {
@@ -222,7 +232,7 @@ namespace PrinterUse
         /// </summary>
         public unsafe void SetDevModeFromBytes(byte[] ByteData)
         {
-            IntPtr MPtr = PSet.GetHdevmode();
+            IntPtr MPtr = GetHdevmode();
             IntPtr lpDevMode = Win32API.GlobalLock(MPtr);
             try
             {
