@@ -117,9 +117,8 @@ namespace QuaveLio
             0,
             0});
             this.numFontSize.Name = "numFontSize";
-            this.numFontSize.Size = new System.Drawing.Size(70, 22);
+            this.numFontSize.Size = new System.Drawing.Size(80, 22);
             this.numFontSize.TabIndex = 5;
-            this.numFontSize.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numFontSize.Value = new decimal(new int[] {
             11,
             0,
@@ -129,7 +128,7 @@ namespace QuaveLio
             // chkBold
             // 
             this.chkBold.AutoSize = true;
-            this.chkBold.Location = new System.Drawing.Point(170, 114);
+            this.chkBold.Location = new System.Drawing.Point(180, 114);
             this.chkBold.Name = "chkBold";
             this.chkBold.Size = new System.Drawing.Size(56, 19);
             this.chkBold.TabIndex = 6;
@@ -139,7 +138,7 @@ namespace QuaveLio
             // chkItalic
             // 
             this.chkItalic.AutoSize = true;
-            this.chkItalic.Location = new System.Drawing.Point(240, 114);
+            this.chkItalic.Location = new System.Drawing.Point(250, 114);
             this.chkItalic.Name = "chkItalic";
             this.chkItalic.Size = new System.Drawing.Size(56, 19);
             this.chkItalic.TabIndex = 7;
@@ -203,9 +202,8 @@ namespace QuaveLio
             0,
             0});
             this.numWakuFutosa.Name = "numWakuFutosa";
-            this.numWakuFutosa.Size = new System.Drawing.Size(60, 22);
+            this.numWakuFutosa.Size = new System.Drawing.Size(80, 22);
             this.numWakuFutosa.TabIndex = 13;
-            this.numWakuFutosa.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numWakuFutosa.Value = new decimal(new int[] {
             1,
             0,

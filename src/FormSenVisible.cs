@@ -89,7 +89,7 @@ namespace QuaveLio
             if (dgvSen.Rows.Count > 0)
             {
                 int r = (SelNo >= 1 && SelNo <= dgvSen.Rows.Count) ? SelNo - 1 : 0;
-                dgvSen.CurrentCell = dgvSen.Rows[r].Cells[colName.Index];
+                dgvSen.CurrentCell = dgvSen.Rows[r].Cells[colNo.Index];
                 dgvSen.FirstDisplayedScrollingRowIndex = r;
             }
         }

@@ -97,7 +97,6 @@ namespace QuaveLio
             this.nudShikiiTi.Name = "nudShikiiTi";
             this.nudShikiiTi.Size = new System.Drawing.Size(50, 19);
             this.nudShikiiTi.TabIndex = 5;
-            this.nudShikiiTi.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudShikiiTi.ValueChanged += new System.EventHandler(this.nudShikiiTi_ValueChanged);
             // 
             // label2
