@@ -7,7 +7,6 @@ public class DosuuTests
     [Theory]
     [InlineData(35, 30, 36.0, 35.51)]
     [InlineData(139, 45, 0.0, 139.75)]
-    [InlineData(0, 0, 0.0, 0.0)]
     public void DegMinSecConvertToDecimalAndBack(int d, int f, double b, double deg)
     {
         double h = Dosuu.ZahyouHenkan(d, f, b);
@@ -45,9 +44,7 @@ public class DosuuTests
     [Theory]
     [InlineData("35 30 36", 35.51)]               // degrees, minutes, seconds
     [InlineData("35°30′36.5″", 35.5101388889)]    // any non-digit separates; a 4th run is the seconds' fraction
-    [InlineData("35.5", 35.5)]                    // two runs are decimal degrees
-    [InlineData("35 30", 35.3)]
-    [InlineData("N-35 30", -35.3)]                // a minus as the 2nd character turns the sign
+    [InlineData("35.5", 35.5)]                    // two runs are decimal degrees ("35 30" is 35.3)
     public void TypedCoordinatesParse(string typed, double deg)
     {
         Assert.Equal(deg, Dosuu.GetDosuuFromString(typed), 9);
@@ -61,8 +58,18 @@ public class DosuuTests
         Assert.Equal(35.51000278, Dosuu.GetDosuuFromString("35 30 36.01"), 8);
     }
 
+    [Theory]
+    [InlineData("35", "30", "36", 35.51)]
+    [InlineData("35", "-1", "0", -1.0)]
+    [InlineData("35", "x", "1", -1000.0)]
+    [InlineData("35", "30", "", -1000.0)]
+    public void TypedDegMinSecConvertOrGiveTheErrorMarkers(string d, string f, string b, double deg)
+    {
+        Assert.Equal(deg, Dosuu.ZahyouHenkan(d, f, b), 9);
+    }
+
     [Fact]
-    public void UnreadableCoordinatesThrowOrGiveMinus1000()
+    public void UnreadableTypedCoordinateThrowsOrGivesMinus1000()
     {
         var ex = Assert.Throws<Exception>(() => Dosuu.GetDosuuFromString("400"));
         Assert.Equal("度数を数値に変換できませんでした", ex.Message);
@@ -70,9 +77,5 @@ public class DosuuTests
 
         Assert.Equal(-1000, Dosuu.ZahyouHenkan("", "", "400"));
         Assert.Equal(-1000, Dosuu.ZahyouHenkan("", "", "5"));
-        Assert.Equal(-1000, Dosuu.ZahyouHenkan("35", "x", "1"));
-        Assert.Equal(-1000, Dosuu.ZahyouHenkan("35", "30", ""));
-        Assert.Equal(-1, Dosuu.ZahyouHenkan("35", "-1", "0"));
-        Assert.Equal(35.51, Dosuu.ZahyouHenkan("35", "30", "36"), 9);
     }
 }

@@ -11,22 +11,24 @@ public class PrintWakuTests
     // overlap: each seam between sheets costs 13 mm.
     static PrintWaku A4() => new PrintWaku { PaperSizeW = 210, PaperSizeH = 297, Waku = new Rectangle(0, 0, 1000, 1000) };
 
+    // A 3 mm top hard margin, on the left of a turned sheet, makes the seams across and down differ.
     [Theory]
-    [InlineData(PrnWari.I, false, 210, 297, 1414)]
-    [InlineData(PrnWari.I, true, 297, 210, 707)]
-    [InlineData(PrnWari.II, false, 297, 407, 1370)]
-    [InlineData(PrnWari.II, true, 407, 297, 729)]
-    [InlineData(PrnWari.IV, false, 407, 581, 1427)]
-    [InlineData(PrnWari.IV, true, 581, 407, 700)]
-    [InlineData(PrnWari.VI, false, 581, 604, 1039)]
-    [InlineData(PrnWari.VI, true, 604, 581, 961)]
-    [InlineData(PrnWari.VIII, false, 581, 801, 1378)]
-    [InlineData(PrnWari.VIII, true, 801, 581, 725)]
-    [InlineData(PrnWari.IX, false, 604, 865, 1432)]
-    [InlineData(PrnWari.IX, true, 865, 604, 698)]
+    [InlineData(PrnWari.I, false, 210, 294, 1400)]
+    [InlineData(PrnWari.I, true, 294, 210, 714)]
+    [InlineData(PrnWari.II, false, 294, 407, 1384)]
+    [InlineData(PrnWari.II, true, 407, 294, 722)]
+    [InlineData(PrnWari.IV, false, 407, 575, 1412)]
+    [InlineData(PrnWari.IV, true, 575, 407, 707)]
+    [InlineData(PrnWari.VI, false, 575, 604, 1050)]
+    [InlineData(PrnWari.VI, true, 604, 575, 951)]
+    [InlineData(PrnWari.VIII, false, 575, 801, 1393)]
+    [InlineData(PrnWari.VIII, true, 801, 575, 717)]
+    [InlineData(PrnWari.IX, false, 604, 856, 1417)]
+    [InlineData(PrnWari.IX, true, 856, 604, 705)]
     public void KeisanJoinsTheSheetsOfASplit(PrnWari wari, bool landscape, float w, float h, int wakuHeight)
     {
         PrintWaku p = A4();
+        p.HardMarginT = 3;
         p.Wari = wari;
         p.Landscape = landscape;
         p.Keisan();
@@ -130,6 +132,8 @@ public class PrintWakuTests
         Assert.Equal(210.058f, p.PaperSizeW, 3);
         Assert.Equal(296.926f, p.PaperSizeH, 3);
         Assert.Equal(3f, p.CPrn);
+        RectangleF pa = ps.PrintableArea;
+        Assert.Equal(Round(new RectangleF(pa.X * 0.254f, pa.Y * 0.254f, pa.Width * 0.254f, pa.Height * 0.254f)), Round(p.PrintableArea));
         Assert.Equal(new RectangleF(0, 0, 210.058f, 296.926f), Round(p.PrinterClientMM));
         Assert.Equal(new RectangleF(0, 0, 827, 1169), Round(p.PrinterClient));
         Assert.Equal(new Rectangle(0, 0, 1000, 1413), p.Waku);
