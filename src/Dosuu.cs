@@ -89,8 +89,8 @@ namespace QuaveLio
                 // 整数値だけを分とする
                 toDo.F = (int)f;
 
-                // 秒は分を引いて60を掛ける
-                toDo.B = (f - toDo.F) * 60;
+                // 秒は分を引いて60を掛ける（計算誤差で60に届かないのを丸める）
+                toDo.B = Math.Round((f - toDo.F) * 60, 6);
 
                 // 秒が60をこえていたら 60 を引いて 1分をプラスする
                 // 分が60をこえていたら 60 を引いて 1度をプラスする
@@ -236,7 +236,7 @@ namespace QuaveLio
                 {
                     vv = Convert.ToDouble(sr[3]);
                     // 秒小数位が1以上なら "0." をくっつけて変換
-                    if (vv > 1)
+                    if (vv >= 1)
                     {
                         vv = Convert.ToDouble("0." + sr[3]);
                     }

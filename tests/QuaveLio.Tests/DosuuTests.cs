@@ -20,7 +20,7 @@ public class DosuuTests
     }
 
     // 35°31'00" is 35.516666.. in double, which splits into 30' 59.9999999999966".
-    [Fact(Skip = "src slip: ZahyouHenkanDFB carries only at B >= 60, so 35°31'00\" comes back as 30'59.99999\" and shows as 30分60.0000秒")]
+    [Fact]
     public void SecondsThatRoundTo60CarryIntoTheMinute()
     {
         double h = Dosuu.ZahyouHenkan(35, 31, 0.0);
@@ -51,7 +51,7 @@ public class DosuuTests
         Assert.Equal(deg, Dosuu.ZahyouHenkan("", "", typed), 9);
     }
 
-    [Fact(Skip = "src slip: GetDosuuFromString prefixes \"0.\" to the fraction only when it is > 1, so .1 and .01 add a whole second")]
+    [Fact]
     public void SecondsFractionOfOneDigitOneParses()
     {
         Assert.Equal(35.51002778, Dosuu.GetDosuuFromString("35 30 36.1"), 8);
