@@ -420,7 +420,7 @@ namespace QuaveLio
                                     SenOnMouse = CheckCursorOnSTen();
                                     if (SenOnMouse.OnFrg)
                                     {
-                                        lblTen.Text = "右クリックしてメニューから[線、点のデータをとりこむ]を選択してください";
+                                        lblMoji.Text = "右クリックしてメニューから[線、点のデータをとりこむ]を選択してください";
                                         switch (SenOnMouse.STx)
                                         {
                                             case STAdd.Sen: ReDrawFrg = true;
@@ -445,7 +445,7 @@ namespace QuaveLio
                                     }
                                     else
                                     {
-                                        lblTen.Text = "データをとりこむ対象の 線　点 にカーソルを合わせて右クリックしてください";
+                                        lblMoji.Text = "データをとりこむ対象の 線　点 にカーソルを合わせて右クリックしてください";
                                         try
                                         {
                                             // The previous highlight is redrawn in its own colour
@@ -565,7 +565,7 @@ namespace QuaveLio
                             case EMode.IdouKaishi:
                                 if (SenOnMouse.OnFrg)
                                 {
-                                    if (SenOnMouse.STx == STAdd.SenJou)
+                                    if (SenOnMouse.STx == STAdd.Sen)
                                     {
                                         if (EM == EMode.Nashi | EM == EMode.IdouKaishi)
                                         {

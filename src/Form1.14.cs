@@ -904,12 +904,12 @@ namespace QuaveLio
             try
             {
                 this.AppDatasWrite(this.WmmFileName);
+                this.BtnFileHozonChange(false);
             }
             catch
             {
                 MessageBox.Show("保存できません\r\nファイルの属性などをチェックしてください", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            this.BtnFileHozonChange(false);
         }
     }
 }

@@ -614,8 +614,7 @@ namespace QuaveLio
 			   if (Z.T.Equals(DateTime.MinValue)) Z.T = DateTime.Now;
 				AddSen.L.Insert(SenOnMouse.SenN, Z);
 				SenDousaTrace SD1 = new SenDousaTrace();
-				// The trace index is SenN + 1, one past the index where the point was inserted.
-				SD1.No = SenOnMouse.SenN + 1;
+				SD1.No = SenOnMouse.SenN;
 				SD1.Iti.Copy(Z);
 				SD1.Dousa = SenDousa.Tuika;
 				SD1.Betu = DousaBetu.Nasi;

@@ -871,8 +871,8 @@ namespace QuaveLio {
                 // Otherwise they keep the default style's values.
                 if (ZahyouInFrg)
                 {
-                    TmpTen.Z.V = View2Ido(TmpTen.Z.Y);
-                    TmpTen.Z.H = View2Keido(TmpTen.Z.X);
+                    TmpTen.Z.V = Point2Ido(TmpTen.Z.Y);
+                    TmpTen.Z.H = Point2KEIdo(TmpTen.Z.X);
                 }
 
                 AddTen.Add(TmpTen);

@@ -307,7 +307,7 @@ namespace QuaveLio
                         case EMode.Sinnki:
                             if (AddSen.L.Count > 0)
                             {
-                                for (int i = AddSen.L.Count - 1; i > -1; i--)
+                                for (int i = 0; i < AddSen.L.Count; i++)
                                 {
                                     Point2View(AddSen.L[i].X, AddSen.L[i].Y, ref hanntei0);
                                     // A vertex hit is checked before a segment hit, so clicking a
@@ -342,7 +342,7 @@ namespace QuaveLio
                                 {
                                     if (OnMapLineList[0].Sens[i].L.Count > 0)
                                     {
-                                        for (int j = OnMapLineList[0].Sens[i].L.Count - 1; j > -1; j--)
+                                        for (int j = 0; j < OnMapLineList[0].Sens[i].L.Count; j++)
                                         {
                                             Point2View(OnMapLineList[0].Sens[i].L[j].X, OnMapLineList[0].Sens[i].L[j].Y, ref hanntei0);
 

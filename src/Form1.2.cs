@@ -1253,7 +1253,7 @@ namespace QuaveLio
             this.btnJpegZahyou.Text = "座標で指示";
             this.toolTip1.SetToolTip(this.btnJpegZahyou, "JPEGにする範囲を座標で指示できます");
             this.btnJpegZahyou.UseVisualStyleBackColor = true;
-            this.btnJpegZahyou.Visible = false;
+            this.btnJpegZahyou.Visible = true;
             this.btnJpegZahyou.Click += new System.EventHandler(this.btnJpegZahyou_Click);
             //
             // chkJpeg

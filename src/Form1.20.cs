@@ -115,7 +115,7 @@ namespace QuaveLio
                             int wSenHaba = InsatuWaku.WakuSenFutosa / 2;
                             using (var wPen = new Pen(InsatuWaku.WakuSenColor, InsatuWaku.WakuSenFutosa))
                             {
-                                Gr.DrawRectangle(wPen, wSenHaba, wSenHaba, InsatuWaku.Waku.Width, InsatuWaku.Waku.Height);
+                                Gr.DrawRectangle(wPen, wSenHaba, wSenHaba, InsatuWaku.Waku.Width + InsatuWaku.WakuSenFutosa, InsatuWaku.Waku.Height + InsatuWaku.WakuSenFutosa);
                             }
                         }
                         // The single & evaluates both operands. The title is drawn only when it

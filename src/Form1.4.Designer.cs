@@ -205,8 +205,8 @@ namespace QuaveLio
 				NewTen.Z.X = View2X(CliSize.Width / 2);
 				NewTen.Z.Y = View2Y((CliSize.Height - pnlTen.Height) / 2);
 				if (ZahyouInFrg) {
-					NewTen.Z.V = View2Ido(NewTen.Z.Y);
-					NewTen.Z.H = View2Keido(NewTen.Z.X);
+					NewTen.Z.V = Point2Ido(NewTen.Z.Y);
+					NewTen.Z.H = Point2KEIdo(NewTen.Z.X);
 				}
 				AddTen.Add(NewTen);
 				lblTen.Text = TenHenShuu2;
@@ -365,6 +365,7 @@ namespace QuaveLio
 			}
 			
 			OnMapPrnList.Add(new PrintWaku(InsatuWaku));
+			AddPrnList.Add(new PrintWaku(InsatuWaku));
 			
 			InsatuWakuNo = 0;
 			
@@ -567,7 +568,7 @@ namespace QuaveLio
 		
 		private void cbxInsatuWaku_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (cbxInsatuWaku.SelectedIndex == InsatuWakuNo) {
+			if (cbxInsatuWaku.SelectedIndex == InsatuWakuNo | cbxInsatuWaku.SelectedIndex < 0) {
 				return;
 			}
 			WakuChange();
@@ -705,8 +706,8 @@ namespace QuaveLio
 		
 		private void btnJpegZahyou_Click(System.Object sender, System.EventArgs e)
 		{
-			Zahyou Ten1 = View2KeiIdo(InsatuWaku.Waku.X, InsatuWaku.Waku.Y);
-			Zahyou Ten2 = View2KeiIdo(InsatuWaku.Waku.X + InsatuWaku.Waku.Width, InsatuWaku.Waku.Location.Y + InsatuWaku.Waku.Height);
+			Zahyou Ten1 = Point2KeiIdo(InsatuWaku.Waku.X, InsatuWaku.Waku.Y);
+			Zahyou Ten2 = Point2KeiIdo(InsatuWaku.Waku.X + InsatuWaku.Waku.Width, InsatuWaku.Waku.Location.Y + InsatuWaku.Waku.Height);
 			
 			Zahyou2TenDialog.Ten1 = Ten1;
 			Zahyou2TenDialog.Ten2 = Ten2;
@@ -727,12 +728,12 @@ namespace QuaveLio
 				y3 = System.Math.Max(y1, y2);
 				yy = System.Math.Min(y1, y2);
 				
-				System.Drawing.Point VTen1 = new System.Drawing.Point(Keido2View(xx), Ido2View(y3));
-				System.Drawing.Point VTen2 = new System.Drawing.Point(Keido2View(x3), Ido2View(yy));
+				System.Drawing.Point VTen1 = new System.Drawing.Point(Keido2Point(xx), Ido2Point(y3));
+				System.Drawing.Point VTen2 = new System.Drawing.Point(Keido2Point(x3), Ido2Point(yy));
 				InsatuWaku.Waku.X = VTen1.X;
 				InsatuWaku.Waku.Y = VTen1.Y;
 				InsatuWaku.Waku.Width = VTen2.X - VTen1.X;
-				InsatuWaku.Waku.Height = VTen1.Y - VTen2.Y;
+				InsatuWaku.Waku.Height = VTen2.Y - VTen1.Y;
 				
 				btnInsatuHozonChange(true);
 				

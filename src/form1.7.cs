@@ -119,9 +119,8 @@ namespace QuaveLio
                     {
                         Senn x_Renamed = X1.Sens[i];
 
-                        // Only lines with three or more vertices are drawn here, so a two-vertex
-                        // line does not appear on this path although DrawSen draws it.
-                        if (x_Renamed.L.Count > 2)
+                        // A line needs at least two vertices.
+                        if (x_Renamed.L.Count > 1)
                         {
                             Point[] TT = new Point[x_Renamed.L.Count];
 
