@@ -88,7 +88,7 @@ public class JobPrintTests
         var t = new Timer { Interval = 200 };
         t.Tick += (s, e) =>
         {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && !x.InvokeRequired);
             if (d == null) return;
             t.Dispose();
             ((Button)d.AcceptButton).PerformClick();
