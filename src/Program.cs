@@ -13,7 +13,9 @@ namespace QuaveLio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            Form1 form = new Form1();
+            MonoMenuOpening.Join(form);
+            Application.Run(form);
         }
     }
 }

@@ -32,6 +32,7 @@ static class Internals
     public static Form1 StartForm1()
     {
         var f = new Form1();
+        MonoMenuOpening.Join(f);
         f.Show();
         Application.DoEvents();
         return f;
