@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -36,5 +39,52 @@ static class Internals
         f.Show();
         Application.DoEvents();
         return f;
+    }
+
+    /// <summary>新規 with img picked (btnNewTizu_Click after its file dialog): what it gives Form1 before OK.</summary>
+    public static void PickMap(Form1 f, string img)
+    {
+        var bmp = new Bitmap(img);
+        Set(f, "Bitm1", bmp);
+        object a = Get(f, "AppDatas1");
+        Call(a, "Clear");
+        Set(a, "ImageFileName", img);
+        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, bmp.Width, bmp.Height);
+        Set(a, "ScRIndex", 6);                                              // ScaleRates[6] is 1.0
+        Set(a, "SRate", 1f);
+        Set(a, "VRect", new Rectangle(0, 0, bmp.Width, bmp.Height));
+    }
+
+    /// <summary>A white 1200x900 map image in dir.</summary>
+    public static string WhiteMap(string dir)
+    {
+        Directory.CreateDirectory(dir);
+        string img = Path.Combine(dir, "map.png");
+        using (var b = new Bitmap(1200, 900))
+        {
+            using (var g = Graphics.FromImage(b)) g.Clear(Color.White);
+            b.Save(img, ImageFormat.Png);
+        }
+        return img;
+    }
+
+    public static void Type(object form, string box, string text) => ((TextBox)Get(form, box)).Text = text;
+
+    /// <summary>A double click on the map panel at (x, y).</summary>
+    public static void Dbl(Form1 f, int x, int y) =>
+        Call(f, "PnlImage_MouseDoubleClick", Get(f, "PnlImage"), new MouseEventArgs(MouseButtons.Left, 2, x, y, 0));
+
+    public static void Key(Form1 f, Keys k) => Call(f, "Form1_KeyDown", f, new KeyEventArgs(k));
+
+    /// <summary>Presses OK (the accept button, else button2) on the modal dialog d once it is shown, after `fill` set its controls as a user would.</summary>
+    public static void AnswerOk(Form d, Action fill)
+    {
+        EventHandler h = null;
+        h = (s, e) =>
+        {
+            d.Shown -= h;
+            d.BeginInvoke((Action)(() => { fill(); ((Button)(d.AcceptButton ?? Get(d, "button2"))).PerformClick(); }));
+        };
+        d.Shown += h;
     }
 }

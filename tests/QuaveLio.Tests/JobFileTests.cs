@@ -40,14 +40,7 @@ public class JobFileTests
     {
         Form1 f = StartForm1();
         Click(f, "timFileImageView_Tick");
-        Set(f, "Bitm1", new Bitmap(img));
-        object a = Get(f, "AppDatas1");
-        Call(a, "Clear");
-        Set(a, "ImageFileName", img);
-        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, 40, 30);
-        Set(a, "ScRIndex", 6);
-        Set(a, "SRate", 1f);
-        Set(a, "VRect", new Rectangle(0, 0, 40, 30));
+        PickMap(f, img);
         Click(f, "btnFileOK_Click");
         Assert.Equal("Nashi", Get(f, "GM").ToString());
         return f;

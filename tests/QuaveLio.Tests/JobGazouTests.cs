@@ -17,22 +17,8 @@ public class JobGazouTests
     // A white 1200x900 map as 新規 then OK show it (btnNewTizu_Click after its file dialog, then btnFileOK_Click).
     static Form1 Map()
     {
-        Directory.CreateDirectory(Dir);
-        string img = Path.Combine(Dir, "map.png");
-        using (var b = new Bitmap(1200, 900))
-        {
-            using (var g = Graphics.FromImage(b)) g.Clear(Color.White);
-            b.Save(img, ImageFormat.Png);
-        }
         Form1 f = StartForm1();
-        Set(f, "Bitm1", new Bitmap(img));
-        object a = Get(f, "AppDatas1");
-        Call(a, "Clear");
-        Set(a, "ImageFileName", img);
-        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, 1200, 900);
-        Set(a, "ScRIndex", 6);
-        Set(a, "SRate", 1f);
-        Set(a, "VRect", new Rectangle(0, 0, 1200, 900));
+        PickMap(f, WhiteMap(Dir));
         Click(f, "btnFileOK_Click");
         return f;
     }
@@ -71,18 +57,6 @@ public class JobGazouTests
         var t = new Timer { Interval = 200 };
         t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.GetType().Name == "MessageBoxForm") { t.Stop(); m.Close(); break; } };
         t.Start();
-    }
-
-    /// <summary>Presses OK on the modal dialog d once it is shown, after `fill` set its controls as a user would.</summary>
-    static void AnswerOk(Form d, Action fill)
-    {
-        EventHandler h = null;
-        h = (s, e) =>
-        {
-            d.Shown -= h;
-            d.BeginInvoke((Action)(() => { fill(); ((Button)d.AcceptButton).PerformClick(); }));
-        };
-        d.Shown += h;
     }
 
     static void Number(Form d, decimal v) => ((NumericUpDown)Get(d, "numericUpDown1")).Value = v;

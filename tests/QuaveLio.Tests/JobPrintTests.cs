@@ -21,23 +21,9 @@ public class JobPrintTests
     // 新規 with a white 1200x900 map picked (btnNewTizu_Click after its file dialog), then OK.
     static Form1 Map()
     {
-        Directory.CreateDirectory(Dir);
-        string img = Path.Combine(Dir, "map.png");
-        using (var b = new Bitmap(1200, 900))
-        {
-            using (var g = Graphics.FromImage(b)) g.Clear(Color.White);
-            b.Save(img, ImageFormat.Png);
-        }
         Form1 f = StartForm1();
-        Set(f, "Bitm1", new Bitmap(img));
-        object a = Get(f, "AppDatas1");
-        Call(a, "Clear");
-        Set(a, "ImageFileName", img);
-        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, 1200, 900);
-        Set(a, "ScRIndex", 6);
-        Set(a, "SRate", 1f);
-        Set(a, "VRect", new Rectangle(0, 0, 1200, 900));
-        Set(a, "NagasaIdo", 1.8492);
+        PickMap(f, WhiteMap(Dir));
+        Set(Get(f, "AppDatas1"), "NagasaIdo", 1.8492);
         Click(f, "btnFileOK_Click");
         Click(f, "timRedraw_Tick");                                        // the first redraw
         return f;
@@ -60,8 +46,6 @@ public class JobPrintTests
         return f;
     }
 
-    static void Type(object form, string box, string text) => ((TextBox)Get(form, box)).Text = text;
-
     // 印刷 pressed with the left (print mode) or the right (visible map to JPEG) button.
     static void Insatu(Form1 f, MouseButtons b) =>
         Call(f, "BtnInsatu_MouseDown", Get(f, "BtnInsatu"), new MouseEventArgs(b, 1, 0, 0, 0));
@@ -69,18 +53,6 @@ public class JobPrintTests
     static PrintWaku Waku(Form1 f) => Get<PrintWaku>(f, "InsatuWaku");
 
     static ComboBox Frames(Form1 f) => (ComboBox)Get(f, "cbxInsatuWaku");
-
-    /// <summary>Presses OK (the accept button, else button2) on the modal dialog d once it is shown, after `fill`.</summary>
-    static void AnswerOk(Form d, Action fill)
-    {
-        EventHandler h = null;
-        h = (s, e) =>
-        {
-            d.Shown -= h;
-            d.BeginInvoke((Action)(() => { fill(); ((Button)(d.AcceptButton ?? Get(d, "button2"))).PerformClick(); }));
-        };
-        d.Shown += h;
-    }
 
     /// <summary>Presses the default button of the next modal window: Mono's own print and file dialogs.</summary>
     static void AnswerCommonDialog()

@@ -22,13 +22,6 @@ public class JobSenTests
         Assert.True(done());
     }
 
-    static void Dbl(Form1 f, int x, int y) =>
-        Call(f, "PnlImage_MouseDoubleClick", Get(f, "PnlImage"), new MouseEventArgs(MouseButtons.Left, 2, x, y, 0));
-
-    static void Key(Form1 f, Keys k) => Call(f, "Form1_KeyDown", f, new KeyEventArgs(k));
-
-    static void Type(Form1 f, string box, string text) => ((TextBox)Get(f, box)).Text = text;
-
     static string Csv(string name, string text)
     {
         Directory.CreateDirectory(Dir);
@@ -46,15 +39,7 @@ public class JobSenTests
         using (var b = new Bitmap(1200, 900)) { b.Save(img, ImageFormat.Png); }
         Form1 f = StartForm1();
         Pump(() => Get(f, "GM").ToString() == "File");     // the file panel the program opens with
-        Set(f, "Bitm1", new Bitmap(img));
-        object a = Get(f, "AppDatas1");
-        Call(a, "Clear");
-        Set(a, "ImageFileName", img);
-        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, 1200, 900);
-        var rates = Get<float[]>(f, "ScaleRates");
-        Set(a, "ScRIndex", rates.Length / 2);
-        Set(a, "SRate", rates[rates.Length / 2]);
-        Set(a, "VRect", new Rectangle(0, 0, 1200, 900));
+        PickMap(f, img);
         Click(f, "btnFileOK_Click");
 
         Click(f, "BtnZahyou_Click");

@@ -13,47 +13,14 @@ public class JobViewTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jview-tests");
 
-    static void Dbl(Form1 f, int x, int y) =>
-        Call(f, "PnlImage_MouseDoubleClick", Get(f, "PnlImage"), new MouseEventArgs(MouseButtons.Left, 2, x, y, 0));
-
-    static void Type(Form1 f, string box, string text) => ((TextBox)Get(f, box)).Text = text;
-
-    static void Key(Form1 f, Keys k) => Call(f, "Form1_KeyDown", f, new KeyEventArgs(k));
-
-    /// <summary>Presses OK on the modal dialog d once it is shown, after `fill` set its controls as a user would.</summary>
-    static void AnswerOk(Form d, Action fill)
-    {
-        EventHandler h = null;
-        h = (s, e) =>
-        {
-            d.Shown -= h;
-            d.BeginInvoke((Action)(() => { fill(); ((Button)d.AcceptButton).PerformClick(); }));
-        };
-        d.Shown += h;
-    }
-
     static void Check(Form d, string box, bool on) => ((CheckBox)Get(d, box)).Checked = on;
 
     // A white 1200x900 map as 新規 then OK show it (btnNewTizu_Click after its file dialog, then btnFileOK_Click).
     static Form1 Map()
     {
-        Directory.CreateDirectory(Dir);
-        string img = Path.Combine(Dir, "map.png");
-        using (var b = new Bitmap(1200, 900))
-        {
-            using (var g = Graphics.FromImage(b)) g.Clear(Color.White);
-            b.Save(img, ImageFormat.Png);
-        }
         Form1 f = StartForm1();
-        Set(f, "Bitm1", new Bitmap(img));
-        object a = Get(f, "AppDatas1");
-        Call(a, "Clear");
-        Set(a, "ImageFileName", img);
-        ((Zahyou)Get(a, "ZRightBtm")).Copy(0, 0, 1200, 900);
-        Set(a, "ScRIndex", 6);
-        Set(a, "SRate", 1f);
-        Set(a, "VRect", new Rectangle(0, 0, 1200, 900));
-        Set(a, "NagasaIdo", 1.8492);
+        PickMap(f, WhiteMap(Dir));
+        Set(Get(f, "AppDatas1"), "NagasaIdo", 1.8492);
         Click(f, "btnFileOK_Click");
         return f;
     }
