@@ -1055,6 +1055,9 @@ namespace QuaveLio
             // to cover changes made outside text editing mode.
             if (GM != GMode.Moji) { return; }
             FontIx = lstFontName.SelectedIndex;
+            // A size that is not a number leaves the size as it was.
+            float Size1;
+            bool SizeFrg = float.TryParse(lstFontSize.Text, out Size1);
             // While a string is being created or edited only that string changes; in every other
             // mode the change goes to the default style and marks the data as unsaved.
             switch (EM)
@@ -1064,14 +1067,12 @@ namespace QuaveLio
                     if (EdGStr != null)
                     {
                         EdGStr.FontFamilyName = lstFontName.Text;
-                        // Convert.ToSingle throws a FormatException when the size box holds text
-                        // that is not a number, and this handler does not catch it.
-                        EdGStr.FontSize = Convert.ToSingle(lstFontSize.Text);
+                        if (SizeFrg) { EdGStr.FontSize = Size1; }
                     }
                     break;
                 default:
                     DefaultMojiStyle.FontFamilyName = lstFontName.Text;
-                    DefaultMojiStyle.FontSize = Convert.ToSingle(lstFontSize.Text);
+                    if (SizeFrg) { DefaultMojiStyle.FontSize = Size1; }
                     btnMojiHozonChange(true);
                     break;
             }

@@ -570,9 +570,9 @@ namespace QuaveLio
             DemoHyouji(Gr, InsatuWaku.PrintRects[InsatuPageNo].PrnRect);
             if (InsatuWaku.WakuSen)
             {
-                // The frame width is divided by the printer X resolution. Abs is needed because
-                // PrinterResolution reports negative X values for the preset quality kinds.
-                float wSenHF = Math.Abs((float)InsatuWaku.WakuSenFutosa / PageSet1.PrinterResolution.X);
+                // The frame width is in print-image pixels, so it is divided by CPrn, the same
+                // factor that scales the image onto the page.
+                float wSenHF = (float)InsatuWaku.WakuSenFutosa / InsatuWaku.CPrn;
                 float wSenH = wSenHF / 2;
                 var P1 = new PointF[4];
                 var wPen = new Pen(InsatuWaku.WakuSenColor, wSenHF);

@@ -364,7 +364,6 @@ namespace QuaveLio
 				SenLayerInsatuSet(InsatuWaku.SenHyoujiFrg);
 			}
 			
-			OnMapPrnList.Add(new PrintWaku(InsatuWaku));
 			AddPrnList.Add(new PrintWaku(InsatuWaku));
 			
 			InsatuWakuNo = 0;

@@ -280,8 +280,8 @@ namespace QuaveLio
         private void SetPoint0()
         {
             if (Bitm1 == null) { return; }
-            // The image is not allowed to move wholly past the client centre on either side. In
-            // both cases X is reset so the image's right edge sits one pixel right of the centre.
+            // The image is not allowed to move wholly past the client centre on either side: its
+            // right edge is then set one pixel right of the centre, or its left edge at the centre.
             if ((VRect.X + VRect.Width) < CliSize.Width / 2)
             {
                 VRect.X = CliSize.Width / 2 - VRect.Width + 1;
@@ -290,7 +290,7 @@ namespace QuaveLio
             {
                 if (VRect.X > CliSize.Width / 2)
                 {
-                    VRect.X = CliSize.Width / 2 - VRect.Width + 1;
+                    VRect.X = CliSize.Width / 2;
                 }
             }
             if ((VRect.Y + VRect.Height) < CliSize.Height / 2)
@@ -301,7 +301,7 @@ namespace QuaveLio
             {
                 if (VRect.Y > CliSize.Height / 2)
                 {
-                    VRect.Y = CliSize.Height / 2 - VRect.Height + 1;
+                    VRect.Y = CliSize.Height / 2;
                 }
             }
         }

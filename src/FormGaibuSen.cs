@@ -1304,6 +1304,7 @@ namespace QuaveLio
 								MessageBoxIcon.Error);
 							this.RecordData.Initialize();
 							this.RecordDataCount = 0;
+							RecordCount = 0;
 							// On the first latitude or longitude that cannot be converted, the
 							// whole import stops and RecordDataCount is set to 0. Because btnOK
 							// carries DialogResult.OK, the dialog still closes as OK, so callers

@@ -199,8 +199,8 @@ namespace QuaveLio
                 return;
             }
 
-            // Returns only on an empty list; a single vertex still reaches DrawLines.
-            if (x1.L.Count == 0)
+            // A line needs at least two vertices.
+            if (x1.L.Count < 2)
             {
                 return;
             }

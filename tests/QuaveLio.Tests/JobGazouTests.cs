@@ -204,6 +204,8 @@ public class JobGazouTests
         Click(f, "btnFontNew_Click");                            // 新規
         ((TextBox)Get(f, "txtMoji")).Text = "Hello";
         ((ToolStripButton)Get(f, "chkFontBold")).Checked = true; // B
+        ((ComboBox)Get(f, "lstFontSize")).Text = "abc";          // not a size: the size stays
+        Click(f, "lstFontChanged", "lstFontName");
         ((ToolStripButton)Get(f, "chkWaku")).Checked = true;     // □ frame
         var wd = (Form)Get(f, "SenFutosaDialog");                // 太: 3
         AnswerOk(wd, () => Number(wd, 3));

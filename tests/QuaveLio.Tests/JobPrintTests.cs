@@ -117,6 +117,9 @@ public class JobPrintTests
             int mid = (int)(r.X + r.Width / 2), y = (int)(i % 2 == 0 ? r.Top : r.Bottom);
             int line = Enumerable.Range(y - 1, 3).Max(yy => DarkInRow(sheets[i], yy, mid - 100, mid + 100));
             Assert.True(line > 150, $"sheet {i + 1}: {line}");
+            // Its side edge is 20 print-image dots wide: 20 / CPrn hundredths of an inch on the sheet.
+            int ym = (int)(r.Y + r.Height / 2), xe = (int)(i < 2 ? r.Left : r.Right), wide = (int)(w.WakuSenFutosa / w.CPrn);
+            Assert.InRange(DarkInRow(sheets[i], ym, xe - 30, xe + 30), wide - 1, wide + 1);
         }
         f.Dispose();
     }
@@ -241,6 +244,7 @@ public class JobPrintTests
         Click(f, "btnPrnWakuSakujo_Click");                                // the last one: a fresh 印刷01
         Assert.Equal(new object[] { "印刷01" }, Frames(f).Items.Cast<object>());
         Assert.Single(Get<List<PrintWaku>>(f, "AddPrnList"));
+        Assert.Empty(Get<List<PrintWaku>>(f, "OnMapPrnList"));            // nothing saved before 保存
         f.Dispose();
     }
 

@@ -132,11 +132,16 @@ public class JobSenTests
     public void Job12_PointAddedOnFirstSegmentIsTheOneUndone()
     {
         Form1 f = LineMode();
+        Click(f, "btnSenSinki_Click");                                // a line of one vertex
+        Dbl(f, 600, 600);
+        Click(f, "btnSenEnd_Click");
         Click(f, "btnSenSinki_Click");
         Dbl(f, 100, 100); Dbl(f, 300, 100); Dbl(f, 300, 300);
         Click(f, "btnSenEnd_Click");
         var pnl = Get(f, "PnlImage");
-        // Hovering the first segment marks the line (the hit test reports it as STAdd.Sen).
+        if (Get(f, "Grap1") == null) Set(f, "Grap1", ((Control)pnl).CreateGraphics());   // as after the first paint
+        // Hovering the first segment marks the line (the hit test reports it as STAdd.Sen) and
+        // draws the layer's other lines, the one-vertex line among them.
         Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 201, 101, 0));
         Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 200, 100, 0));
         Assert.Equal("CursorOn", Get(f, "EM").ToString());
@@ -201,7 +206,7 @@ public class JobSenTests
     public void CsvWithARowMissingItsLongitudeImportsNoLine()
     {
         Form1 f = LineMode();
-        string csv = Csv("bad.csv", "lat,lon\n35.68,139.65\n35.67\n35.66,139.69\n");
+        string csv = Csv("bad.csv", "lat,lon\n35.68,139.65\n35.67,139.67\n35.66\n35.65,139.69\n");
         Assert.Equal(new[] { "変換エラー" }, ImportLine(f, csv));
         Assert.Empty(Lines(f));
         f.Dispose();

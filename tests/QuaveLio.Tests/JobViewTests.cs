@@ -218,6 +218,14 @@ public class JobViewTests
         AnswerOk(input, () => ((TextBox)Get(input, "textBox1")).Text = "駅前");
         Click(f, "mnuHyoujiItchiName_Click", "mnuHyoujiItchi01Name");
         Assert.Equal("駅前", ((ViewPoint[])Get(f, "ViewItchi"))[1].TagName);
+
+        // ← and Ctrl+W until the map lies right of and below the centre, then 大: it stays on
+        // that side, its top-left corner at the centre.
+        Rectangle cli = Get<Rectangle>(f, "CliSize");
+        while (Get<Rectangle>(f, "VRect").X <= cli.Width / 2) Click(f, "btnImageHidari_Click");
+        while (Get<Rectangle>(f, "VRect").Y <= cli.Height / 2) Key(f, Keys.Control | Keys.W);
+        Click(f, "btnImageDai_Click");
+        Assert.Equal(new Point(cli.Width / 2, cli.Height / 2), Get<Rectangle>(f, "VRect").Location);
         f.Dispose();
     }
 
