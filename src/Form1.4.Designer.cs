@@ -364,6 +364,10 @@ namespace QuaveLio
 				SenLayerInsatuSet(InsatuWaku.SenHyoujiFrg);
 			}
 			
+			// 保存済みの枠がない地図だけ、表示と移動のために既定の枠を入れる
+			if (OnMapPrnList.Count == 0) {
+				OnMapPrnList.Add(new PrintWaku(InsatuWaku));
+			}
 			AddPrnList.Add(new PrintWaku(InsatuWaku));
 			
 			InsatuWakuNo = 0;

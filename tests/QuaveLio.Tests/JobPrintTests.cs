@@ -236,6 +236,7 @@ public class JobPrintTests
         Assert.Equal(("印刷01", false), (Waku(f).Midasi, Waku(f).SenHyoujiFrg[2]));
         Assert.True(Waku(f).SenHyoujiFrg[1]);
 
+        Click(f, "btnInsatuHozon_Click");                                  // 保存 印刷01 and 印刷02
         Click(f, "btnPrnWakuSakujo_Click");                                // 削除 印刷01
         Assert.Equal(new object[] { "印刷02" }, Frames(f).Items.Cast<object>());
         Assert.Equal((0, "印刷02", true), (Frames(f).SelectedIndex, Waku(f).Midasi, Waku(f).SenHyoujiFrg[2]));
@@ -244,7 +245,18 @@ public class JobPrintTests
         Click(f, "btnPrnWakuSakujo_Click");                                // the last one: a fresh 印刷01
         Assert.Equal(new object[] { "印刷01" }, Frames(f).Items.Cast<object>());
         Assert.Single(Get<List<PrintWaku>>(f, "AddPrnList"));
-        Assert.Empty(Get<List<PrintWaku>>(f, "OnMapPrnList"));            // nothing saved before 保存
+        Assert.Equal(new[] { "印刷01", "印刷02" }, Get<List<PrintWaku>>(f, "OnMapPrnList").Select(p => p.Midasi)); // the saved frames alone
+        f.Dispose();
+    }
+
+    [Fact]
+    public void OnANewMapTheDefaultFrameIsUnderTheMouseAtOnce()
+    {
+        Form1 f = Map();
+        Insatu(f, MouseButtons.Left);
+        Rectangle c = Get<Rectangle>(f, "CliSize");                             // 印刷01 stands in the middle of the view
+        Call(f, "PnlImage_MouseMove", Get(f, "PnlImage"), new MouseEventArgs(MouseButtons.None, 0, c.Width / 2, c.Height / 2, 0));
+        Assert.Equal(("CursorOn", "Waku"), (Get(f, "EM").ToString(), Get(f, "InsatuIdouTaishou").ToString()));
         f.Dispose();
     }
 
