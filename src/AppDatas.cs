@@ -191,6 +191,7 @@ namespace QuaveLio
             this.ShiftJISFrg = false;
             this.TaSenFrg = false;
             this.TenFileName = string.Empty;
+            this.DefaultTen = new GamenTen();
             this.InsatuWakuNo = 0;
             this.Genten = new ZahyouPitch[6];
             this.HyoujiCheck = new bool[other.HyoujiCheck.Length];
@@ -384,6 +385,7 @@ namespace QuaveLio
             this.ShiftJISFrg = other.ShiftJISFrg;
             this.TaSenFrg = other.TaSenFrg;
             this.TenFileName = other.TenFileName;
+            this.DefaultTen = new GamenTen(other.DefaultTen);
             this.InsatuWakuNo = other.InsatuWakuNo;
             for (int i = 0; i < this.Genten.Length; i++)
             {
@@ -785,6 +787,10 @@ namespace QuaveLio
                             if (this.OnMapImgList[imgIndex].ListNo == tuikaIndex)
                             {
                                 this.OnMapImgList.RemoveAt(imgIndex);
+                            }
+                            else if (this.OnMapImgList[imgIndex].ListNo > tuikaIndex)
+                            {
+                                this.OnMapImgList[imgIndex].ListNo--;
                             }
                         }
                         this.ImgList.RemoveAt(tuikaIndex);
