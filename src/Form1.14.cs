@@ -448,7 +448,7 @@ namespace QuaveLio
             this.WmmHozanFrg = !fn.Equals(this.WmmFileName);
             if (Path.GetExtension(fn) == ".lnk")
             {
-                FileStream input = new FileStream(fn, FileMode.Open);
+                FileStream input = new FileStream(fn, FileMode.Open, FileAccess.Read);
                 BinaryReader reader = new BinaryReader(input, Encoding.GetEncoding("shift_jis"));
                 try
                 {
@@ -528,7 +528,7 @@ namespace QuaveLio
             {
                 throw new FileNotFoundException("データファイルが存在しません");
             }
-            FileStream dataStream = new FileStream(fn, FileMode.Open);
+            FileStream dataStream = new FileStream(fn, FileMode.Open, FileAccess.Read);
             try
             {
                 // A copy of the current data is taken so that a half-finished read can be undone
@@ -637,6 +637,7 @@ namespace QuaveLio
                 if (this.Bitm1 != null)
                 {
                     this.Bitm1.Dispose();
+                    this.Bitm1 = null;
                 }
                 throw new Exception("地図のイメージファイルが表示できません");
             }
@@ -664,7 +665,7 @@ namespace QuaveLio
             // Selection changes made while setting up the panel in other modes are ignored.
             if (this.GM == GMode.File)
             {
-                if (this.cmbQuickOpen.SelectedIndex >= 0)
+                if (this.cmbQuickOpen.SelectedIndex >= 0 && this.CheckAllChangeFrg())
                 {
                     string fileName = this.cmbQuickOpen.Items[this.cmbQuickOpen.SelectedIndex].ToString();
                     this.StartAppFineName(fileName);
