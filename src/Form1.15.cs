@@ -221,10 +221,11 @@ namespace QuaveLio
 					DoThread2Frg = true;
 					Thread2.Start();
 					try {
-						// The old bitmap is disposed before loading. If the load fails, Bitm1
-						// still refers to the disposed object.
+						// The old bitmap is disposed only after the new one has loaded. If the
+						// load fails, Bitm1 keeps the old image.
+						Bitmap BitmNew = new Bitmap(NewImageFileName);
 						if (Bitm1 != null) Bitm1.Dispose();
-						Bitm1 = new Bitmap(NewImageFileName);
+						Bitm1 = BitmNew;
 					}
 					catch {
 						NewImageFileName = string.Empty;
@@ -675,8 +676,10 @@ namespace QuaveLio
 			Color temp = Color.FromArgb(ColSetBtn.BackColor.ToArgb());
 			// Maps the click from panel coordinates to bitmap pixels. Example: with VRect2.X 10
 			// and FileHyoujiBairitu 0.5, a click at x = 110 reads pixel 200.
-			ColSetBtn.BackColor = Bitm1.GetPixel((int)((e.X - VRect2.X) / FileHyoujiBairitu),
-				(int)((e.Y - VRect2.Y) / FileHyoujiBairitu));
+			int px = (int)((e.X - VRect2.X) / FileHyoujiBairitu);
+			int py = (int)((e.Y - VRect2.Y) / FileHyoujiBairitu);
+			if (px < 0 || py < 0 || px >= Bitm1.Width || py >= Bitm1.Height) return;
+			ColSetBtn.BackColor = Bitm1.GetPixel(px, py);
 			ColSetBtn.Checked = false;
 			ColSetBtn.CheckState = CheckState.Unchecked;
 			BtnFileHozonChange(! temp.Equals(ColSetBtn.BackColor));
