@@ -125,8 +125,8 @@ namespace QuaveLio
 					DoThread2Frg = false;
 					Thread2.Join();
 				}
-				// The catch in FileImageView can dispose Bitm1, but it never sets the field to
-				// null, so this check only skips the redraw when no image was loaded.
+				// The catch in FileImageView disposes Bitm1 and sets the field to null, so this
+				// check skips the redraw when no usable image is loaded.
 				if (Bitm1 != null)
 				{
 					RedrawTimerOn();
@@ -468,8 +468,9 @@ namespace QuaveLio
 				{
 					SetDoPaint();
 					MessageBox.Show("ファイルが大きすぎます", "エラー!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					// After this dispose, Bitm1 is still assigned but unusable.
+					// After this dispose, Bitm1 is cleared so later code treats the image as absent.
 					Bitm1.Dispose();
+					Bitm1 = null;
 				}
 			}
 		}
