@@ -57,9 +57,22 @@ namespace QuaveLio
                     MessageBox.Show("ファイルが存在しません！", "ファイル無", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
+                string MotoFilName = AddImg[ProSetLNo].BmpFileName;
                 AddImg[ProSetLNo].BmpFileName = WkFilName;
-                AddImg[ProSetLNo].SetBmp();
-                btnGazouHozonChange(true);
+                try
+                {
+                    AddImg[ProSetLNo].SetBmp();
+                    btnGazouHozonChange(true);
+                }
+                catch
+                {
+                    // A file that cannot be read as an image puts the old image back.
+                    AddImg[ProSetLNo].BmpFileName = MotoFilName;
+                    AddImg[ProSetLNo].SetBmp();
+                    GazouSumHyouji();
+                    SetDoPaint();
+                    MessageBox.Show("画像ファイルではありません", "エラー");
+                }
                 GazouSumHyouji();
 
             }

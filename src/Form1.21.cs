@@ -251,7 +251,9 @@ namespace QuaveLio
             }
             catch
             {
-                this.Bmp.Dispose();
+                if (this.Bmp != null) this.Bmp.Dispose();
+                this.Bmp = null;
+                throw;
             }
         }
         public void WriteToBin(BinaryWriter BW)
@@ -1164,7 +1166,7 @@ namespace QuaveLio
             long t1 = 0;
             long t2 = 0;//襷掛けで上げたものしか合計できない
             // Lines are ordered by point count first. With the same count, the order goes by the
-            // sum of X, then the sum of Y. Unequal lines whose sums match both ways return -1.
+            // sum of X, then the sum of Y. Unequal lines whose sums match both ways return 0.
             if (this.L.Count > other.L.Count) return 1;
             if (this.L.Count == other.L.Count)
             {
@@ -1193,6 +1195,7 @@ namespace QuaveLio
                         t2 += other.L[i].Y;
                     }
                     if (t1 > t2) return 1;
+                    if (t1 == t2) return 0;
                     return -1;
                 }
                 return -1;
