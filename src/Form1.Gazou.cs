@@ -74,7 +74,7 @@ namespace QuaveLio {
 				string f = openFileDialog1.FileName;
 				if (File.Exists(f)) {
 					DataSaveFileName = f;
-					FileStream fi = new FileStream(f, FileMode.Open);
+					FileStream fi = new FileStream(f, FileMode.Open, FileAccess.Read);
 					BinaryReader BRi = new BinaryReader(fi);
 					bool[] FIn = new bool[6];
 					for (int j = 0; j < FIn.Length; j++) { FIn[j] = false; }
@@ -805,7 +805,9 @@ namespace QuaveLio {
 			if(TransColorDialog.ShowDialog()== DialogResult.OK) {
 				AddImg[ProSetLNo].TransColor = TransColorDialog.toTransColor;
 				AddImg[ProSetLNo].TransColorFrg = TransColorDialog.toTransColorFrg;
-				DrawTuikaGazou(Grap1, ProSetLNo);
+				for (int i = 0; i < AddImgList.Count; i++) {
+					if (AddImgList[i].ListNo == ProSetLNo) DrawTuikaGazou(Grap1, i);
+				}
 				btnGazouHozonChange(true);
 			}
 			RedrawTimerOn();
