@@ -232,10 +232,12 @@ namespace QuaveLio {
             switch (EM) {
                 case EMode.Sinnki:
                 case EMode.Hennshuu:
-                    // EdGStr is not null-checked here, unlike in the other style handlers.
-                    ia = Math.Abs(EdGStr.LinkLayerNo);
-                    if(!chkLinkLayerMoji.Checked){ia *= -1;}
-                    EdGStr.LinkLayerNo = ia;
+                    // EdGStr is null-checked here, as in the other style handlers.
+                    if (EdGStr != null) {
+                        ia = Math.Abs(EdGStr.LinkLayerNo);
+                        if(!chkLinkLayerMoji.Checked){ia *= -1;}
+                        EdGStr.LinkLayerNo = ia;
+                    }
                     break;
 										default:
                     ia = Math.Abs(DefaultMojiStyle.LinkLayerNo);
@@ -260,7 +262,7 @@ namespace QuaveLio {
                 case EMode.Hennshuu:
                     // Selecting an index stores the 1-based layer number, which also makes the
                     // link positive.
-                    EdGStr.LinkLayerNo= cbxLinkLayerMoji.SelectedIndex+1;
+                    if (EdGStr != null) EdGStr.LinkLayerNo= cbxLinkLayerMoji.SelectedIndex+1;
                     break;
                 default:
                     DefaultMojiStyle.LinkLayerNo = cbxLinkLayerMoji.SelectedIndex + 1; btnMojiHozonChange(true);
