@@ -1026,6 +1026,8 @@ namespace QuaveLio
                                 {
                                     if (AList[j].ListNo == i)
                                         AList.RemoveAt(j);
+                                    else if (AList[j].ListNo > i)
+                                        AList[j].ListNo -= 1;
                                 }
                                 BList.RemoveAt(i);
                             }
