@@ -1033,7 +1033,8 @@ namespace QuaveLio
 				// The elevation column is checked only on the first data row of the preview: row
 				// MusiGyou when the skip is on, otherwise row 0. Other rows are not checked until
 				// OK is pressed.
-				bool brs = double.TryParse(this.dgvCSV.Rows[MusiGyou].Cells[this.TakasaRetu].Value.ToString(), out DoubleS);
+				bool brs = MusiGyou < this.dgvCSV.Rows.Count
+					&& double.TryParse(Convert.ToString(this.dgvCSV.Rows[MusiGyou].Cells[this.TakasaRetu].Value), out DoubleS);
 				if (brs)
 				{
 					if (this.IdoInFrg)
@@ -1113,8 +1114,10 @@ namespace QuaveLio
 				}
 				bool drs = true;
 				// Cell Value is null where a preview row has fewer fields than this column index,
-				// and ToString would then throw.
-				string s = this.dgvCSV.Rows[MusiGyou].Cells[JikanRetu].Value.ToString();
+				// and it is then read as an empty string.
+				string s = MusiGyou < this.dgvCSV.Rows.Count
+					? Convert.ToString(this.dgvCSV.Rows[MusiGyou].Cells[JikanRetu].Value)
+					: string.Empty;
 				try
 				{
 					DateTime dt = Convert.ToDateTime(s);
