@@ -99,7 +99,7 @@ namespace QuaveLio {
 
         public int CompareTo(GamenTen other) {
             //X,Yでソートする
-            if (this.Equals(other)) { return 0; } else if ((this.Z.X >= other.Z.X) && (this.Z.Y > other.Z.Y)) { return 1; } else if ((this.Z.X < other.Z.X) | (this.Z.Y < other.Z.Y)) { return -1; }
+            if (this.Equals(other)) { return 0; } else if (this.Z.X != other.Z.X) { return (this.Z.X > other.Z.X) ? 1 : -1; } else if (this.Z.Y != other.Z.Y) { return (this.Z.Y > other.Z.Y) ? 1 : -1; }
 
             // Reached when neither coordinate test decides, e.g. same X and Y but other fields
             // differ, so such points sort as equal though Equals is false.
