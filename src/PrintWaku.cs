@@ -429,7 +429,7 @@ namespace QuaveLio
                 & WakuSen.Equals(other.WakuSen) & WakuSenColor.Equals(other.WakuSenColor) & WakuSenFutosa.Equals(other.WakuSenFutosa)
                 & JpegFrg.Equals(other.JpegFrg) & JpegFileName.Equals(other.JpegFileName) & PrinterName.Equals(other.PrinterName)
                 & PaperSizeRawKind.Equals(other.PaperSizeRawKind) & PaperName.Equals(other.PaperName)
-                & PaperSizeW.Equals(other.PaperSizeW) & PaperSizeH.Equals(other.PaperSizeH) & PaperSource.Equals(other.PaperSource)
+                & PaperSizeW.Equals(other.PaperSizeW) & PaperSizeH.Equals(other.PaperSizeH) & PaperSource.RawKind.Equals(other.PaperSource.RawKind)
                 & PrintableArea.Equals(other.PrintableArea) & PrinterClientMM.Equals(other.PrinterClientMM) & PrinterClient.Equals(other.PrinterClient)
                 & LMargin.Equals(other.LMargin) & RMargin.Equals(other.RMargin) & TMargin.Equals(other.TMargin) & BMargin.Equals(other.BMargin)
                 & HardMarginL.Equals(other.HardMarginL) & HardMarginT.Equals(other.HardMarginT)
@@ -1335,9 +1335,8 @@ namespace QuaveLio
                         PrintRects[4].ImgRect.X = PrintRects[2].ImgRect.X + PrintRects[2].ImgRect.Width - xw;
                         PrintRects[4].ImgRect.Y = PrintRects[0].ImgRect.Y;
                         // The last column takes the remaining width, plus one overlap for each of
-                        // the two seams. It subtracts column 2's width twice, which gives the
-                        // right result only when columns 0 and 2 are the same width.
-                        PrintRects[4].ImgRect.Width = CListX - (PrintRects[2].ImgRect.Width + PrintRects[2].ImgRect.Width) + xw * 2;
+                        // the two seams. It subtracts the widths of columns 0 and 2.
+                        PrintRects[4].ImgRect.Width = CListX - (PrintRects[0].ImgRect.Width + PrintRects[2].ImgRect.Width) + xw * 2;
                         PrintRects[4].ImgRect.Height = PrintRects[0].ImgRect.Height;
                         PrintRects[4].PrnRect.X = PrintRects[2].PrnRect.X;
                         PrintRects[4].PrnRect.Y = PrintRects[0].PrnRect.Y;
