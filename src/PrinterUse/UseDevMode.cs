@@ -350,11 +350,11 @@ namespace PrinterUse
                 }
                 if (MemSize.AddedSize == 0) return;
 
-                // The block is read as 2-byte chars, so AddedSize chars cover twice the block's
+                // The block is read as 2-byte chars, so AddedSize / 2 chars cover the block's
                 // byte length.
                 char* pChrData = (char*)(void*)lpDevMode;
                 // DModeChr is passed by value, so the new array never reaches the caller.
-                DModeChr = new char[MemSize.AddedSize];
+                DModeChr = new char[MemSize.AddedSize / 2];
                 for (int i = 0; i < DModeChr.Length; i++) DModeChr[i] = pChrData[i];
             }
             finally
