@@ -114,6 +114,7 @@ public class JobFileTests
         Assert.Equal("50", ((Label)Get(f, "lblShikiiTi")).Text);
 
         Click(f, "btnSiroKuroCol_Click", "btnSiroKuroCol1");
+        Call(f, "pnlFileImage_MouseClick", Get(f, "pnlFileImage"), new MouseEventArgs(MouseButtons.Left, 1, 900, 900, 0));   // off the image: nothing picked
         Call(f, "pnlFileImage_MouseClick", Get(f, "pnlFileImage"), new MouseEventArgs(MouseButtons.Left, 1, 25, 15, 0));
         Assert.Equal(Color.Blue.ToArgb(), ((ToolStripButton)Get(f, "btnSiroKuroCol1")).BackColor.ToArgb());
         Call(f, "btnFileBairituUp_MouseDown", null, null);   // preview 大, then 小
@@ -156,6 +157,27 @@ public class JobFileTests
         Assert.Equal(40, Settings["AppPosY"]);
         Assert.Equal(900, Settings["AppWidth"]);
         Assert.Equal(false, Settings["AppWindowState"]);
+    }
+
+    [Fact]
+    public void QuickOpenAsksBeforeUnsavedChangesAreLost()
+    {
+        string fn = Path.Combine(Dir, "quick.crsmp");
+        Form1 f = NewMap(Image("quick.png"));
+        Save(f, fn);
+        Call(f, "BtnFileHozonChange", true);        // an edit after the save
+        Click(f, "BtnOpenFile_Click");              // ファイル
+        var quick = (ComboBox)Get(f, "cmbQuickOpen");
+        quick.Items.Insert(0, fn);
+        string asked = null;
+        var t = new Timer { Interval = 300 };       // closes the 変更有り question: キャンセル
+        t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Modal) { t.Stop(); asked = m.Text; m.Close(); break; } };
+        t.Start();
+        quick.SelectedIndex = 0;                    // クイックオープン
+        t.Dispose();
+        Assert.Equal("変更有り", asked);
+        Assert.True(Get<bool>(f, "AllChangeFrg"));
+        f.Dispose();
     }
 
     [Fact]

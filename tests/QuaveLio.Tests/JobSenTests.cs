@@ -85,7 +85,7 @@ public class JobSenTests
     }
 
     // 外読込 with the CSV's first two columns as latitude/longitude and its header line skipped.
-    static List<string> ImportLine(Form1 f, string csv)
+    static List<string> ImportLine(Form1 f, string csv, Action<Form> pick = null)
     {
         Set(f, "CSVSenFileName", csv);
         Set(f, "IdoRetu", 0);
@@ -93,6 +93,7 @@ public class JobSenTests
         return Modal(() => Click(f, "btnSenGaibu_Click"), d =>
         {
             ((CheckBox)Get(d, "chbMusiGyou")).Checked = true;
+            pick?.Invoke(d);
             ((Button)Get(d, "btnOK")).PerformClick();
         });
     }
@@ -209,6 +210,24 @@ public class JobSenTests
         string csv = Csv("bad.csv", "lat,lon\n35.68,139.65\n35.67,139.67\n35.66\n35.65,139.69\n");
         Assert.Equal(new[] { "変換エラー" }, ImportLine(f, csv));
         Assert.Empty(Lines(f));
+        f.Dispose();
+    }
+
+    [Fact]
+    public void ElevationColumnEmptyInTheFirstDataRowIsRefused()
+    {
+        Form1 f = LineMode();
+        string csv = Csv("alt.csv", "lat,lon,alt\n35.68,139.65\n35.67,139.67,12\n");
+        Exception err = null;
+        var captions = ImportLine(f, csv, d =>
+        {
+            Call(d, "btnTakasaRetu_Click", d, EventArgs.Empty);   // 標高, then the third column
+            try { Call(d, "dgvCSV_CellClick", Get(d, "dgvCSV"), new DataGridViewCellEventArgs(2, 1)); }
+            catch (Exception e) { err = e; d.Close(); }
+        });
+        Assert.Null(err);
+        Assert.Equal(new[] { "列指定エラー" }, captions);
+        Assert.Equal(2, Lines(f).Single().L.Count);
         f.Dispose();
     }
 

@@ -36,6 +36,20 @@ public class PrintWakuTests
         Assert.Equal(new Rectangle(0, 0, 1000, wakuHeight), p.Waku);   // the frame keeps the client's shape
     }
 
+    // A 10 mm left margin makes the first of three columns narrower than the middle one; the
+    // last column still ends at the client's right edge.
+    [Fact]
+    public void KeisanEndsTheSixSheetLandscapeSplitAtTheClientEdge()
+    {
+        PrintWaku p = A4();
+        Internals.Set(p, "RateHami", 1f);           // as Set takes it from a printer's paper
+        p.LMargin = 10;
+        p.Wari = PrnWari.VI;
+        p.Landscape = true;
+        p.Keisan();
+        Assert.Equal(p.PrinterClient.Width * p.CPrn, p.PrintRects[4].ImgRect.Right, 2);
+    }
+
     // Hard margins L3 T5 R4 B7 turn with the sheet; margins and paste margin never go below them.
     [Theory]
     [InlineData(false, 7, 196, 285, 10, 5, 4, 7)]
