@@ -8,7 +8,7 @@ using QuaveLio;
 using Xunit;
 using static Internals;
 
-/// <summary>Start, the file panel (new map, save, open, black and white) and exit (jobs 1 to 3, 17), through Form1's handlers.</summary>
+/// <summary>Start, the file panel (new map, save, open, black and white) and exit, through Form1's handlers.</summary>
 public class JobFileTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jfile-tests");

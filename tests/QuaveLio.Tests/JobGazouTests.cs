@@ -9,7 +9,7 @@ using QuaveLio;
 using Xunit;
 using static Internals;
 
-/// <summary>Added pictures, map symbols and texts (jobs 9 to 11), through Form1's handlers.</summary>
+/// <summary>Added pictures, map symbols and texts, through Form1's handlers.</summary>
 public class JobGazouTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jgaz-tests");

@@ -13,7 +13,7 @@ using Xunit;
 using static Internals;
 using static QuaveLio.PrintWaku;
 
-/// <summary>Print frames, printing, JPEG output (job 15) and help / access key (job 16), through Form1's handlers.</summary>
+/// <summary>Print frames, printing, JPEG output and help / access key, through Form1's handlers.</summary>
 public class JobPrintTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jprn-tests");

@@ -10,7 +10,7 @@ using QuaveLio;
 using Xunit;
 using static Internals;
 
-/// <summary>Jobs 12 to 14: lines, line data (CSV/KML) and points on a shown map, through Form1's handlers.</summary>
+/// <summary>Lines, line data (CSV/KML) and points on a shown map, through Form1's handlers.</summary>
 public class JobSenTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jsen-tests");
@@ -101,7 +101,7 @@ public class JobSenTests
     static List<Senn> Lines(Form1 f, int layer = 0) => Get<List<GamenLine>>(f, "OnMapLineList")[layer].Sens;
 
     [Fact]
-    public void Job12_LineByDoubleClicksWithUndoRedoLandsInItsLayerAndIsDrawn()
+    public void LineByDoubleClicksWithUndoRedoLandsInItsLayerAndIsDrawn()
     {
         Form1 f = LineMode();
         Click(f, "btnSenSinki_Click");
@@ -130,7 +130,7 @@ public class JobSenTests
     }
 
     [Fact]
-    public void Job12_PointAddedOnFirstSegmentIsTheOneUndone()
+    public void PointAddedOnFirstSegmentIsTheOneUndone()
     {
         Form1 f = LineMode();
         Click(f, "btnSenSinki_Click");                                // a line of one vertex
@@ -161,7 +161,7 @@ public class JobSenTests
     }
 
     [Fact]
-    public void Job13_CsvTrackImportsAsVerticesAndExportsInShiftJis()
+    public void CsvTrackImportsAsVerticesAndExportsInShiftJis()
     {
         Form1 f = LineMode();
         string csv = Csv("track.csv", "lat,lon\n35.68,139.65\n35.67,139.67\n35.66,139.69\n");
@@ -183,7 +183,7 @@ public class JobSenTests
     }
 
     [Fact]
-    public void Job14_NewPointLandsInOnMapTenListWithItsCoordinatesAndExports()
+    public void NewPointLandsInOnMapTenListWithItsCoordinatesAndExports()
     {
         Form1 f = Map();
         Click(f, "BtnTen_Click");

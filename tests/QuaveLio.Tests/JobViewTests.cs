@@ -8,7 +8,7 @@ using QuaveLio;
 using Xunit;
 using static Internals;
 
-/// <summary>Coordinates, scale, display settings, utilities and view (jobs 4 to 8), through Form1's handlers.</summary>
+/// <summary>Coordinates, scale, display settings, utilities and view, through Form1's handlers.</summary>
 public class JobViewTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "jview-tests");
