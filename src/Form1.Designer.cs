@@ -1134,7 +1134,7 @@ namespace QuaveLio
             // 
             this.pnlSenTopCenter.Controls.Add(this.lblSen);
             this.pnlSenTopCenter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlSenTopCenter.Location = new System.Drawing.Point(SenSum, 0);
+            this.pnlSenTopCenter.Location = new System.Drawing.Point(100, 0);
             this.pnlSenTopCenter.Name = "pnlSenTopCenter";
             this.pnlSenTopCenter.Size = new System.Drawing.Size(73, 18);
             this.pnlSenTopCenter.TabIndex = 6;
@@ -1158,7 +1158,7 @@ namespace QuaveLio
             this.pnlSenTopLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlSenTopLeft.Location = new System.Drawing.Point(0, 0);
             this.pnlSenTopLeft.Name = "pnlSenTopLeft";
-            this.pnlSenTopLeft.Size = new System.Drawing.Size(SenSum, 18);
+            this.pnlSenTopLeft.Size = new System.Drawing.Size(100, 18);
             this.pnlSenTopLeft.TabIndex = 5;
             // 
             // btnLayerChenge
@@ -1166,7 +1166,7 @@ namespace QuaveLio
             this.btnLayerChenge.Font = new System.Drawing.Font("MS UI Gothic", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.btnLayerChenge.Location = new System.Drawing.Point(0, 0);
             this.btnLayerChenge.Name = "btnLayerChenge";
-            this.btnLayerChenge.Size = new System.Drawing.Size(SenSum, 18);
+            this.btnLayerChenge.Size = new System.Drawing.Size(100, 18);
             this.btnLayerChenge.TabIndex = 0;
             this.btnLayerChenge.Text = "1";
             this.toolTip1.SetToolTip(this.btnLayerChenge, "編集するレイヤを切り替えます");

@@ -12,9 +12,6 @@ namespace QuaveLio
     public partial class Form1 : System.Windows.Forms.Form
     {
         #region コードつくるくん
-        /// <summary>
-        /// PnlImage height and gbxZahyou3 width take SenSum instead of fixed pixel values.
-        /// </summary>
         private void InitializeComponentPart2()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
@@ -22,7 +19,7 @@ namespace QuaveLio
             this.PnlImage.Location = new System.Drawing.Point(194, 3);
             this.PnlImage.Margin = new System.Windows.Forms.Padding(2);
             this.PnlImage.Name = "PnlImage";
-            this.PnlImage.Size = new System.Drawing.Size(180, SenSum);
+            this.PnlImage.Size = new System.Drawing.Size(180, 100);
             this.PnlImage.TabIndex = 4;
             this.PnlImage.Visible = false;
             this.PnlImage.Paint += new System.Windows.Forms.PaintEventHandler(this.PnlImage_Paint);
@@ -460,7 +457,7 @@ namespace QuaveLio
             this.gbxZahyou3.Margin = new System.Windows.Forms.Padding(2);
             this.gbxZahyou3.Name = "gbxZahyou3";
             this.gbxZahyou3.Padding = new System.Windows.Forms.Padding(2);
-            this.gbxZahyou3.Size = new System.Drawing.Size(SenSum, 95);
+            this.gbxZahyou3.Size = new System.Drawing.Size(100, 95);
             this.gbxZahyou3.TabIndex = 3;
             this.gbxZahyou3.TabStop = false;
             this.gbxZahyou3.Text = "磁北の西へのずれ";
