@@ -100,7 +100,7 @@ namespace QuaveLio
                     if (Math.Abs(i1 - z3) < 3d)
                     {
                         Gr.DrawLine(P2, Rx.X + i2, Rx.Y, Rx.X + i2, Rx.Y + (int)(MemoriHeights[0] * Bai));
-                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, (float)(Rx.X + i2), (float)Rx.Y + 1);
+                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, Rx.X + i2, (float)Rx.Y + 1);
                         x1 += 1;
                         // Positions are recomputed from a multiple (x1 * step) instead of added up
                         // step by step, so rounding errors never build up along the ruler.
@@ -123,7 +123,7 @@ namespace QuaveLio
                     else if (Math.Abs(i1 - z2) < 3d)
                     {
                         Gr.DrawLine(P2, Rx.X + i2, Rx.Y + (int)((MemoriHeights[0] - MemoriHeights[1]) * Bai), Rx.X + i2, Rx.Y + (int)(MemoriHeights[0] * Bai));
-                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, (float)(Rx.X + i2), (float)Rx.Y + 1);
+                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, Rx.X + i2, (float)Rx.Y + 1);
                         x1 += 1;
                         i1 = KM2ViewDotX(x1 * KMDots[j]);
                         i2 = (int)(i1 + OffY);
@@ -174,7 +174,7 @@ namespace QuaveLio
                     if (Math.Abs(z1 - c3) < 3d)
                     {
                         Gr.DrawLine(P2, Rx.X, Rx.Y + k2, Rx.X + (int)(MemoriHeights[0] * Bai), Rx.Y + k2);
-                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, (float)(Rx.X + 1), (float)(Rx.Y + k2), Sf);
+                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, Rx.X + 1, Rx.Y + k2, Sf);
                         x1 += 1;
                         z1 = KM2ViewDotY(x1 * KMDots[j]);
                         k2 = (int)(z1 + OffY);
@@ -194,7 +194,7 @@ namespace QuaveLio
                     else if (Math.Abs(z1 - c2) < 3d)
                     {
                         Gr.DrawLine(P2, Rx.X + (int)((MemoriHeights[0] - MemoriHeights[1]) * Bai), Rx.Y + k2, Rx.X + (int)(MemoriHeights[0] * Bai), Rx.Y + k2);
-                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, (float)(Rx.X + 1), (float)(Rx.Y + k2), Sf);
+                        Gr.DrawString(KMMoji(x1 * KMDots[j]), F, SB, Rx.X + 1, Rx.Y + k2, Sf);
                         x1 += 1;
                         z1 = KM2ViewDotY(x1 * KMDots[j]);
                         k2 = (int)(z1 + OffY);
@@ -806,7 +806,7 @@ namespace QuaveLio
             SF.LineAlignment = StringAlignment.Near;
             var SBh = new SolidBrush(DrawMoji.BackColor);
             var SBc = new SolidBrush(DrawMoji.FontColor);
-            var PW = new Pen(DrawMoji.WakuColor, (float)DrawMoji.WakuFutosa);
+            var PW = new Pen(DrawMoji.WakuColor, DrawMoji.WakuFutosa);
             if (SelColFrg)
             {
                 SBh.Color = ColWht;

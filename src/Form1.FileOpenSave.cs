@@ -463,7 +463,7 @@ namespace QuaveLio
                         index++;
                         try
                         {
-                            reader.BaseStream.Seek((long)index, SeekOrigin.Begin);
+                            reader.BaseStream.Seek(index, SeekOrigin.Begin);
                             if (reader.BaseStream.Length == reader.BaseStream.Position)
                             {
                                 break;
@@ -484,12 +484,12 @@ namespace QuaveLio
                         // first pair of zero bytes.
                         int offset = (index + this.lnkMarker.Length) + 1;
                         index = offset;
-                        reader.BaseStream.Seek((long)offset, SeekOrigin.Begin);
+                        reader.BaseStream.Seek(offset, SeekOrigin.Begin);
                         buffer = reader.ReadBytes(2);
                         while (!(((buffer[0] == 0) & (buffer[1] == 0))))
                         {
                             index++;
-                            reader.BaseStream.Seek((long)index, SeekOrigin.Begin);
+                            reader.BaseStream.Seek(index, SeekOrigin.Begin);
                             buffer = reader.ReadBytes(2);
                             // If no terminator is found before the end of the file, count becomes
                             // zero and fn keeps the shortcut's own name. The File.Exists check
@@ -505,7 +505,7 @@ namespace QuaveLio
                         {
                             Encoding encoding = Encoding.GetEncoding("shift_jis");
                             Encoding unicode = Encoding.Unicode;
-                            reader.BaseStream.Seek((long)offset, SeekOrigin.Begin);
+                            reader.BaseStream.Seek(offset, SeekOrigin.Begin);
                             byte[] bytes = reader.ReadBytes(count);
                             // The path bytes are read as Shift_JIS text.
                             byte[] unicodeBytes = Encoding.Convert(encoding, unicode, bytes);

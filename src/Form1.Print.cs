@@ -257,7 +257,7 @@ namespace QuaveLio
                 {
                     // The coordinate pitch takes the screen scale from the backup, because SRate
                     // is replaced just below by the print scale.
-                    this.ZahyouPitchRate = (float)SRateBk;
+                    this.ZahyouPitchRate = SRateBk;
 
                     // The print bitmap is the printer client area multiplied by CPrn.
                     PrintOutImage = new Bitmap((int)(InsatuWaku.PrinterClient.Width * InsatuWaku.CPrn), (int)(InsatuWaku.PrinterClient.Height * InsatuWaku.CPrn));
@@ -269,7 +269,7 @@ namespace QuaveLio
                     // PrnRate combines the frame width per printed millimetre with Off0 and SRate.
                     // It scales the margin widths used below for the scale bar and the coordinate
                     // label.
-                    PrnRate = (float)(InsatuWaku.Waku.Width / InsatuWaku.PrinterClientMM.Width * 8f / Off0 * SRate);
+                    PrnRate = InsatuWaku.Waku.Width / InsatuWaku.PrinterClientMM.Width * 8f / Off0 * SRate;
 
                     var Gr = Graphics.FromImage(PrintOutImage);
                     try
@@ -572,7 +572,7 @@ namespace QuaveLio
             {
                 // The frame width is in print-image pixels, so it is divided by CPrn, the same
                 // factor that scales the image onto the page.
-                float wSenHF = (float)InsatuWaku.WakuSenFutosa / InsatuWaku.CPrn;
+                float wSenHF = InsatuWaku.WakuSenFutosa / InsatuWaku.CPrn;
                 float wSenH = wSenHF / 2;
                 var P1 = new PointF[4];
                 var wPen = new Pen(InsatuWaku.WakuSenColor, wSenHF);

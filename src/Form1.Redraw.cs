@@ -789,7 +789,7 @@ namespace QuaveLio
             var rightX = Rx.X + Rx.Width;
             var bottomY = Rx.Y + Rx.Height;
             var leftX = Rx.X + offdot;
-            var pitchDot = (int)0;
+            var pitchDot = 0;
             var topY = Rx.Y + offdot;
             ZahyouFontH = (int)((PnlImage.Font.Height + 2) * Rt);
             var fontOff = ZahyouFontH / 10;

@@ -335,8 +335,8 @@ namespace QuaveLio
 			InsatuWaku.RapText.PositionRect.Y = 20;
 			
 			int wkW, wkH;
-			int wkW2 = (int)((float)CliSize.Width / 1.5);
-			int wkH2 = (int)((float)CliSize.Height / 1.5);
+			int wkW2 = (int)(CliSize.Width / 1.5);
+			int wkH2 = (int)(CliSize.Height / 1.5);
 			int wkH3 = (int)(wkH2 * InsatuWaku.whx);
 			
 			if (wkH3 > CliSize.Width) {

@@ -195,21 +195,21 @@ namespace QuaveLio
 		/// </summary>
 		int View2PointLength(Point pA, Point pB) //画面座標の距離から画像座標の距離に変換
 		{
-			double dX = (double)(Math.Abs(pA.X - pB.X)) / (double)SRate;
-			double dY = (double)(Math.Abs(pA.Y - pB.Y)) / (double)SRate;
+			double dX = Math.Abs(pA.X - pB.X) / (double)SRate;
+			double dY = Math.Abs(pA.Y - pB.Y) / (double)SRate;
 			int iL = Convert.ToInt32(Math.Pow(Math.Pow(dX, 2) + Math.Pow(dY, 2), 0.5));
 			return iL;
 		}
 		
 		int View2PointLengthX(int L) //画面座標のＸ距離から画像座標の距離に変換
 		{
-			double dX = (double)(L) / (double)SRate;
+			double dX = L / (double)SRate;
 			return Convert.ToInt32(dX);
 		}
 		
 		int View2PointLengthY(int L) //画面座標のＹ距離から画像座標の距離に変換
 		{
-			double dX = (double)(L) / (double)SRate;
+			double dX = L / (double)SRate;
 			return Convert.ToInt32(dX);
 		}
 		
@@ -640,23 +640,23 @@ namespace QuaveLio
 		/// </summary>
 		double KM2ViewDotX(double KM) //距離KMから表示座標のＸサイズＤＯＴ
 		{
-			double R = (double)(-100000);
+			double R = -100000;
 			try {
 				R = KM / KMperPoint * SRate;
 				return R;
 			} catch {
-				return (double)(-100000);
+				return -100000;
 			}
 		}
 
 		double KM2ViewDotY(double KM) //距離KMから表示座標のＹサイズＤＯＴ
 		{
-			double R = (double)(-100000);
+			double R = -100000;
 			try {
 				R = KM / KMperPoint * SRate;
 				return R;
 			} catch {
-				return (double)(-100000);
+				return -100000;
 			}
 		}
 		

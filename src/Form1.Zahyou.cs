@@ -163,7 +163,7 @@ namespace QuaveLio
 				double bairitu2 = 100.0;
 				if (Bitm1.Width > pnlFileImage.ClientSize.Width)
 				{
-					bairitu = (double)pnlFileImage.ClientSize.Width / (double)Bitm1.Width;
+					bairitu = pnlFileImage.ClientSize.Width / (double)Bitm1.Width;
 				}
 				else
 				{
@@ -171,7 +171,7 @@ namespace QuaveLio
 				}
 				if (Bitm1.Height > pnlFileImage.ClientSize.Height)
 				{
-					bairitu2 = (double)pnlFileImage.ClientSize.Height / (double)Bitm1.Height;
+					bairitu2 = pnlFileImage.ClientSize.Height / (double)Bitm1.Height;
 				}
 				else
 				{
@@ -248,10 +248,10 @@ namespace QuaveLio
 				timGamenIdou.Enabled = false;
 				return;
 			}
-			VRect2.Width = (int)Math.Round((double)Bitm1.Width * FileHyoujiBairitu);
-			VRect2.Height = (int)Math.Round((double)Bitm1.Height * FileHyoujiBairitu);
-			ZahyouSa.X = Convert.ToInt32((double)ZahyouTop.X * FileHyoujiBairitu);
-			ZahyouSa.Y = Convert.ToInt32((double)ZahyouTop.Y * FileHyoujiBairitu);
+			VRect2.Width = (int)Math.Round(Bitm1.Width * FileHyoujiBairitu);
+			VRect2.Height = (int)Math.Round(Bitm1.Height * FileHyoujiBairitu);
+			ZahyouSa.X = Convert.ToInt32(ZahyouTop.X * FileHyoujiBairitu);
+			ZahyouSa.Y = Convert.ToInt32(ZahyouTop.Y * FileHyoujiBairitu);
 			// When the scaled image is narrower than the panel, it is pinned to the left edge
 			// instead of being centred.
 			if (VRect2.Width < pnlFileImage.ClientSize.Width)
@@ -299,10 +299,10 @@ namespace QuaveLio
 				timGamenIdou.Enabled = false;
 				return;
 			}
-			VRect2.Width = (int)Math.Round((double)Bitm1.Width * FileHyoujiBairitu);
-			VRect2.Height = (int)Math.Round((double)Bitm1.Height * FileHyoujiBairitu);
-			ZahyouSa.X = Convert.ToInt32((double)ZahyouTop.X * FileHyoujiBairitu);
-			ZahyouSa.Y = Convert.ToInt32((double)ZahyouTop.Y * FileHyoujiBairitu);
+			VRect2.Width = (int)Math.Round(Bitm1.Width * FileHyoujiBairitu);
+			VRect2.Height = (int)Math.Round(Bitm1.Height * FileHyoujiBairitu);
+			ZahyouSa.X = Convert.ToInt32(ZahyouTop.X * FileHyoujiBairitu);
+			ZahyouSa.Y = Convert.ToInt32(ZahyouTop.Y * FileHyoujiBairitu);
 			// This compares against the panel's outer Width and Height, not ClientSize as
 			// FileBairituUp does, so border width can change which branch is taken.
 			if (VRect2.Width < pnlFileImage.Width)
@@ -342,7 +342,7 @@ namespace QuaveLio
 		private void FileUe()
 		{
 			int IJou = pnlFileImage.ClientRectangle.Height - VRect2.Height;
-			if ((double)IJou >= 0.0)
+			if (IJou >= 0.0)
 			{
 				VRect2.Y = 0;
 			}
@@ -402,7 +402,7 @@ namespace QuaveLio
 		private void FileHidari()
 		{
 			int IJou = pnlFileImage.ClientRectangle.Width - VRect2.Width;
-			if ((double)IJou >= 0.0)
+			if (IJou >= 0.0)
 			{
 				VRect2.X = 0;
 			}
@@ -453,8 +453,8 @@ namespace QuaveLio
 		{
 			if (Bitm1 != null)
 			{
-				VRect2.Height = Convert.ToInt32((double)Bitm1.Height * FileHyoujiBairitu);
-				VRect2.Width = Convert.ToInt32((double)Bitm1.Width * FileHyoujiBairitu);
+				VRect2.Height = Convert.ToInt32(Bitm1.Height * FileHyoujiBairitu);
+				VRect2.Width = Convert.ToInt32(Bitm1.Width * FileHyoujiBairitu);
 				try
 				{
 					if (RefreshFrg)
@@ -530,7 +530,7 @@ namespace QuaveLio
 			// The fractional degrees are converted to whole minutes by rounding, e.g. 7.5 degrees
 			// gives the text "7" and "30". A value such as 7.999 gives "60" minutes instead of
 			// carrying into the degrees.
-			tbxJihoku2.Text = Convert.ToString(Convert.ToInt32((tmpd - (float)(int)tmpd) * 60f));
+			tbxJihoku2.Text = Convert.ToString(Convert.ToInt32((tmpd - (int)tmpd) * 60f));
 		}
 
 		private void BtnZahyou_Click(object sender, EventArgs e)
@@ -739,12 +739,12 @@ namespace QuaveLio
 				// Latitude grows upward while pixel Y grows downward, so the top edge adds Y times
 				// the per-pixel latitude. Longitude grows to the right, so the left edge subtracts
 				// X times the per-pixel longitude.
-				ZLeftTop.V = Zahyou1.V + (double)Zahyou1.Y * IDOperPoint;
-				ZLeftTop.H = Zahyou1.H - (double)Zahyou1.X * KEIDOperPoint;
+				ZLeftTop.V = Zahyou1.V + Zahyou1.Y * IDOperPoint;
+				ZLeftTop.H = Zahyou1.H - Zahyou1.X * KEIDOperPoint;
 				// This uses ZRightBtm.X and ZRightBtm.Y as the pixel extent of the map, so they
 				// must be set before this runs.
-				ZRightBtm.V = ZLeftTop.V - (double)ZRightBtm.Y * IDOperPoint;
-				ZRightBtm.H = ZLeftTop.H + (double)ZRightBtm.X * KEIDOperPoint;
+				ZRightBtm.V = ZLeftTop.V - ZRightBtm.Y * IDOperPoint;
+				ZRightBtm.H = ZLeftTop.H + ZRightBtm.X * KEIDOperPoint;
 				ZLeftBtm.V = ZRightBtm.V;
 				ZLeftBtm.H = ZLeftTop.H;
 				ZRightTop.V = ZLeftTop.V;
@@ -769,9 +769,9 @@ namespace QuaveLio
 					x1 = Dosuu.ZahyouHenkan(dfb);
 				}
 				double y1;
-				if (dfb2.B - (double)(int)dfb2.B != 0.0)
+				if (dfb2.B - (int)dfb2.B != 0.0)
 				{
-					y1 = Dosuu.ZahyouHenkan(dfb2.D, dfb2.F, (double)(int)dfb2.B);
+					y1 = Dosuu.ZahyouHenkan(dfb2.D, dfb2.F, (int)dfb2.B);
 				}
 				else
 				{
@@ -809,22 +809,22 @@ namespace QuaveLio
 				Genten[3].Pitch = Fun1;
 				dfb = keideodfb;
 				dfb.B = 0.0;
-				dfb.F = (int)((double)dfb.F / 5.0) * 5;
+				dfb.F = (int)(dfb.F / 5.0) * 5;
 				x1 = Dosuu.ZahyouHenkan(dfb);
 				dfb2 = idodfb;
 				dfb2.B = 0.0;
-				dfb2.F = (int)((double)dfb2.F / 5.0) * 5;
+				dfb2.F = (int)(dfb2.F / 5.0) * 5;
 				y1 = Dosuu.ZahyouHenkan(dfb2);
 				Genten[4].H = x1;
 				Genten[4].V = y1;
 				Genten[4].Pitch = Fun5;
 				dfb = keideodfb;
 				dfb.B = 0.0;
-				dfb.F = (int)((double)dfb.F / 10.0) * 10;
+				dfb.F = (int)(dfb.F / 10.0) * 10;
 				x1 = Dosuu.ZahyouHenkan(dfb);
 				dfb2 = idodfb;
 				dfb2.B = 0.0;
-				dfb2.F = (int)((double)dfb2.F / 10.0) * 10;
+				dfb2.F = (int)(dfb2.F / 10.0) * 10;
 				y1 = Dosuu.ZahyouHenkan(dfb2);
 				Genten[5].H = x1;
 				Genten[5].V = y1;

@@ -322,7 +322,7 @@ namespace QuaveLio
             // When the frame line is off, a 1 px dotted outline still shows the block bounds.
             if (PrnWaku.WakuSen)
             {
-                PenSen = new Pen(PrnWaku.WakuSenColor, (float)PrnWaku.WakuSenFutosa);
+                PenSen = new Pen(PrnWaku.WakuSenColor, PrnWaku.WakuSenFutosa);
                 PenSen.DashStyle = DashStyle.Solid;
             }
             else
@@ -366,15 +366,15 @@ namespace QuaveLio
                             RCT.Height = C2;
                             // For example, a 250-pixel-wide panel (less its border) and a
                             // 77-pixel-wide block give X of roughly 86.
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                         }
                         else
                         {
                             RCT.Width = C2;
                             RCT.Height = C1;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                         }
                         g.DrawRectangle(PenSen, RCT);
 
@@ -398,8 +398,8 @@ namespace QuaveLio
                             // wide and C1 high, which gives a 110 by 77 block.
                             RCT.Width = C2 * 2;
                             RCT.Height = C1;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X + C2, RCT.Y, RCT.X + C2, RCT.Y + C1);
 
                             Poin.X = RCT.X + C2 / 2;
@@ -415,8 +415,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C1;
                             RCT.Height = C2 * 2;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2, RCT.X + C1, RCT.Y + C2);
 
 
@@ -441,8 +441,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C1 * 2;
                             RCT.Height = C2 * 2;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2, RCT.X + RCT.Width, RCT.Y + C2);
                             g.DrawLine(PenPModose, RCT.X + C1, RCT.Y, RCT.X + C1, RCT.Y + RCT.Height);
 
@@ -469,8 +469,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C2 * 2;
                             RCT.Height = C1 * 2;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C1, RCT.X + RCT.Width, RCT.Y + C1);
                             g.DrawLine(PenPModose, RCT.X + C2, RCT.Y, RCT.X + C2, RCT.Y + RCT.Height);
 
@@ -501,8 +501,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C2 * 3;
                             RCT.Height = C1 * 2;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C1, RCT.X + RCT.Width, RCT.Y + C1);
                             g.DrawLine(PenPModose, RCT.X + C2, RCT.Y, RCT.X + C2, RCT.Y + RCT.Height);
                             g.DrawLine(PenPModose, RCT.X + C2 * 2, RCT.Y, RCT.X + C2 * 2, RCT.Y + RCT.Height);
@@ -533,8 +533,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C1 * 2;
                             RCT.Height = C2 * 3;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X + C1, RCT.Y, RCT.X + C1, RCT.Y + RCT.Height);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2, RCT.X + RCT.Width, RCT.Y + C2);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2 * 2, RCT.X + RCT.Width, RCT.Y + C2 * 2);
@@ -581,8 +581,8 @@ namespace QuaveLio
                             // The landscape eight-way block is 220 by 154 pixels.
                             RCT.Width = C2 * 4;
                             RCT.Height = C1 * 2;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C1, RCT.X + RCT.Width, RCT.Y + C1);
                             g.DrawLine(PenPModose, RCT.X + C2, RCT.Y, RCT.X + C2, RCT.Y + RCT.Height);
                             g.DrawLine(PenPModose, RCT.X + C2 * 2, RCT.Y, RCT.X + C2 * 2, RCT.Y + RCT.Height);
@@ -619,8 +619,8 @@ namespace QuaveLio
                             // The portrait eight-way block is 154 by 220 pixels.
                             RCT.Width = C1 * 2;
                             RCT.Height = C2 * 4;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X + C1, RCT.Y, RCT.X + C1, RCT.Y + RCT.Height);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2, RCT.X + RCT.Width, RCT.Y + C2);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2 * 2, RCT.X + RCT.Width, RCT.Y + C2 * 2);
@@ -673,8 +673,8 @@ namespace QuaveLio
                             // left edge is clipped.
                             RCT.Width = C1 * 3;
                             RCT.Height = C2 * 3;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2, RCT.X + RCT.Width, RCT.Y + C2);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C2 * 2, RCT.X + RCT.Width, RCT.Y + C2 * 2);
 
@@ -714,8 +714,8 @@ namespace QuaveLio
                         {
                             RCT.Width = C2 * 3;
                             RCT.Height = C1 * 3;
-                            RCT.X = (int)((int)(pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
-                            RCT.Y = (int)((int)(pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
+                            RCT.X = (int)((pnlPrintView.ClientSize.Width - RCT.Width) / 2.0);
+                            RCT.Y = (int)((pnlPrintView.ClientSize.Height - RCT.Height) / 2.0);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C1, RCT.X + RCT.Width, RCT.Y + C1);
                             g.DrawLine(PenPModose, RCT.X, RCT.Y + C1 * 2, RCT.X + RCT.Width, RCT.Y + C1 * 2);
 

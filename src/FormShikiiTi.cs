@@ -81,7 +81,7 @@ namespace QuaveLio
             int h = pctKosa.ClientSize.Height;
             g.Clear(Color.White);
             // Each of the 101 brightness bins gets an equal slice of the width.
-            float bw = (float)w / 101f;
+            float bw = w / 101f;
             int max = 0;
             if (Kosa != null)
             {

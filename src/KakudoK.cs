@@ -86,12 +86,12 @@ namespace QuaveLio
                 else if (P1.Y > P2.Y)
                 {
                     // For example, P1(0,0) and P2(10,-10) give atan(1), which is 45 degrees.
-                    Do = (float)Math.Atan((double)(P1.Y - P2.Y) / (double)(P2.X - P1.X));
+                    Do = (float)Math.Atan((P1.Y - P2.Y) / (double)(P2.X - P1.X));
                     Do = Rad2Dosuu(Do);
                 }
                 else if (P1.Y < P2.Y)
                 {
-                    Do = (float)Math.Atan((double)(P2.Y - P1.Y) / (double)(P2.X - P1.X));
+                    Do = (float)Math.Atan((P2.Y - P1.Y) / (double)(P2.X - P1.X));
                     Do = Rad2Dosuu(Do);
                     // P2 is below and to the right, so the result is 360 minus the angle. For
                     // example, P2(10,10) gives 315.
@@ -104,13 +104,13 @@ namespace QuaveLio
                 { Do = 180; }
                 else if (P1.Y > P2.Y)
                 {
-                    Do = (float)Math.Atan((double)(P1.Y - P2.Y) / (double)(P1.X - P2.X));
+                    Do = (float)Math.Atan((P1.Y - P2.Y) / (double)(P1.X - P2.X));
                     Do = Rad2Dosuu(Do);
                     Do = 180 - Do;
                 }
                 else if (P1.Y < P2.Y)
                 {
-                    Do = (float)Math.Atan((double)(P2.Y - P1.Y) / (double)(P1.X - P2.X));
+                    Do = (float)Math.Atan((P2.Y - P1.Y) / (double)(P1.X - P2.X));
                     Do = Rad2Dosuu(Do);
                     Do = 180 + Do;
                 }

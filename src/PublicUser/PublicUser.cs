@@ -16,37 +16,37 @@ namespace PublicUser
         // 1秒を小数点で表す
         public static double B1()
         {
-            return ((double)1 / (double)(3600));
+            return (1 / (double)(3600));
         }
 
         // 5秒を小数点で表す
         public static double B5()
         {
-            return ((double)5 / (double)(3600));
+            return (5 / (double)(3600));
         }
 
         // 10秒を小数点で表す
         public static double B10()
         {
-            return ((double)10 / (double)(3600));
+            return (10 / (double)(3600));
         }
 
         // 1分を小数点で表す
         public static double F1()
         {
-            return ((double)1 / (double)60);
+            return (1 / (double)60);
         }
 
         // 5分を小数点で表す
         public static double F5()
         {
-            return ((double)5 / (double)60);
+            return (5 / (double)60);
         }
 
         // 10分を小数点で表す
         public static double F10()
         {
-            return ((double)10 / (double)60);
+            return (10 / (double)60);
         }
     }
 }
