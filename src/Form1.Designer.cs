@@ -174,7 +174,7 @@ namespace QuaveLio
             this.mnuGazouVisible, 
             this.mnuGazouLayerLink,
             this.mnuGazouCopy});
-            this.mnuGazouEdit.Name = "mnuSetImgProperty";
+            this.mnuGazouEdit.Name = "mnuGazouEdit";
             this.mnuGazouEdit.Size = new System.Drawing.Size(159, 158);
             this.mnuGazouEdit.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.mnuGazouEdit_Closed);
             this.mnuGazouEdit.Opened += new System.EventHandler(this.mnuGazouEdit_Opened);
@@ -679,7 +679,7 @@ namespace QuaveLio
             this.mnuIroMoji.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuIroMojiCopy,
             this.mnuIroMojiPaste});
-            this.mnuIroMoji.Name = "contextMenuStrip1";
+            this.mnuIroMoji.Name = "mnuIroMoji";
             this.mnuIroMoji.Size = new System.Drawing.Size(122, 48);
             // 
             // mnuIroMojiCopy
@@ -1243,7 +1243,7 @@ namespace QuaveLio
             this.mnuIroSen.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuIroSenCopy,
             this.mnuIroSenPaste});
-            this.mnuIroSen.Name = "contextMenuStrip1";
+            this.mnuIroSen.Name = "mnuIroSen";
             this.mnuIroSen.Size = new System.Drawing.Size(153, 70);
             // 
             // mnuIroSenCopy

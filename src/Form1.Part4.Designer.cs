@@ -96,7 +96,7 @@ namespace QuaveLio
             this.mniStoCSV,
             this.mniStoKML,
             this.mniStoLayer});
-            this.mnuSenEdit.Name = "mnuSetImgProperty";
+            this.mnuSenEdit.Name = "mnuSenEdit";
             this.mnuSenEdit.Size = new System.Drawing.Size(165, 136);
             this.mnuSenEdit.Text = ".";
             this.mnuSenEdit.Closed += new ToolStripDropDownClosedEventHandler(this.mnuSenEdit_Closed);
@@ -155,7 +155,7 @@ namespace QuaveLio
             this.mniSenEditZahyou,
             this.mniSEditCancel,
             this.mniSEditEnd});
-            this.mnuSenEditEnd.Name = "mnuSetImgProperty";
+            this.mnuSenEditEnd.Name = "mnuSenEditEnd";
             this.mnuSenEditEnd.Size = new System.Drawing.Size(194, 180);
             this.mnuSenEditEnd.Closed += new ToolStripDropDownClosedEventHandler(this.mnuSenEditEnd_Closed);
             this.mnuSenEditEnd.Opening += new CancelEventHandler(this.mnu_Opening);
@@ -356,7 +356,7 @@ namespace QuaveLio
             this.mnuIroTen2.Items.AddRange(new ToolStripItem[] {
             this.mnuIroTen2Copy,
             this.mnuIroTen2Paste});
-            this.mnuIroTen2.Name = "contextMenuStrip1";
+            this.mnuIroTen2.Name = "mnuIroTen2";
             this.mnuIroTen2.Size = new System.Drawing.Size(122, 48);
             // 
             // mnuIroTen2Copy
@@ -391,7 +391,7 @@ namespace QuaveLio
             this.mnuIroTen.Items.AddRange(new ToolStripItem[] {
             this.mnuIroTenCoppy,
             this.mnuIroTenPaste});
-            this.mnuIroTen.Name = "contextMenuStrip1";
+            this.mnuIroTen.Name = "mnuIroTen";
             this.mnuIroTen.Size = new System.Drawing.Size(122, 48);
             // 
             // mnuIroTenCoppy
@@ -1131,7 +1131,7 @@ namespace QuaveLio
             this.mniTenEdit,
             this.mniTenCopy,
             this.mniTenZahyou});
-            this.mnuTenEdit.Name = "mnuSetImgProperty";
+            this.mnuTenEdit.Name = "mnuTenEdit";
             this.mnuTenEdit.Size = new System.Drawing.Size(162, 92);
             this.mnuTenEdit.Closed += new ToolStripDropDownClosedEventHandler(this.mnuTenEdit_Closed);
             this.mnuTenEdit.Opening += new CancelEventHandler(this.mnu_Opening);

@@ -578,7 +578,7 @@ namespace QuaveLio {
             imageList1.Images.SetKeyName(2, "○.bmp");
             imageList1.Images.SetKeyName(3, "△.bmp");
             mnuSenAddEnd.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { mniSenAddEnd, mniSenAddCancel });
-            mnuSenAddEnd.Name = "mnuSetImgProperty";
+            mnuSenAddEnd.Name = "mnuSenAddEnd";
             mnuSenAddEnd.Size = new System.Drawing.Size(119, 48);
             mnuSenAddEnd.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(mnuSenEditEnd_Closed);
             mnuSenAddEnd.Opening += new System.ComponentModel.CancelEventHandler(mnu_Opening);

@@ -330,7 +330,7 @@ namespace QuaveLio {
             this.mnuIroMojiBack.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuIroMojiBackCopy,
             this.mnuIroMojiBackPaste});
-            this.mnuIroMojiBack.Name = "contextMenuStrip1";
+            this.mnuIroMojiBack.Name = "mnuIroMojiBack";
             this.mnuIroMojiBack.Size = new System.Drawing.Size(122, 48);
             this.mnuIroMojiBackCopy.Name = "mnuIroMojiBackCopy";
             this.mnuIroMojiBackCopy.Size = new System.Drawing.Size(121, 22);
@@ -350,7 +350,7 @@ namespace QuaveLio {
             this.mnuIroMojiWaku.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuIroMojiWakuCopy,
             this.mnuIroMojiWakuPaste});
-            this.mnuIroMojiWaku.Name = "contextMenuStrip1";
+            this.mnuIroMojiWaku.Name = "mnuIroMojiWaku";
             this.mnuIroMojiWaku.Size = new System.Drawing.Size(122, 48);
             this.mnuIroMojiWakuCopy.Name = "mnuIroMojiWakuCopy";
             this.mnuIroMojiWakuCopy.Size = new System.Drawing.Size(121, 22);

@@ -1359,7 +1359,7 @@ namespace QuaveLio
             this.mnuIroWaku.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuIroWakuCopy,
             this.mnuIroWakuPaste});
-            this.mnuIroWaku.Name = "contextMenuStrip1";
+            this.mnuIroWaku.Name = "mnuIroWaku";
             this.mnuIroWaku.Size = new System.Drawing.Size(122, 48);
             // 
             // mnuIroWakuCopy
