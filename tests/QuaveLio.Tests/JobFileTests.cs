@@ -55,6 +55,16 @@ public class JobFileTests
         Assert.True(File.Exists(fn));
     }
 
+    // Closes the next modal window once it shows; the returned call stops watching and gives its caption.
+    static Func<string> CloseNextModal()
+    {
+        string caption = null;
+        var t = new Timer { Interval = 300 };
+        t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Modal) { t.Stop(); caption = m.Text; m.Close(); break; } };
+        t.Start();
+        return () => { t.Dispose(); return caption; };
+    }
+
     static bool Enabled(Form1 f, string item) => ((ToolStripItem)Get(f, item)).Enabled;
 
     [Fact]
@@ -169,13 +179,9 @@ public class JobFileTests
         Click(f, "BtnOpenFile_Click");              // ファイル
         var quick = (ComboBox)Get(f, "cmbQuickOpen");
         quick.Items.Insert(0, fn);
-        string asked = null;
-        var t = new Timer { Interval = 300 };       // closes the 変更有り question: キャンセル
-        t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Modal) { t.Stop(); asked = m.Text; m.Close(); break; } };
-        t.Start();
+        var asked = CloseNextModal();               // the 変更有り question: キャンセル
         quick.SelectedIndex = 0;                    // クイックオープン
-        t.Dispose();
-        Assert.Equal("変更有り", asked);
+        Assert.Equal("変更有り", asked());
         Assert.True(Get<bool>(f, "AllChangeFrg"));
         f.Dispose();
     }
@@ -186,10 +192,9 @@ public class JobFileTests
         Form1 f = NewMap(Image("fail.png"));
         Set(f, "WmmFileName", Path.Combine(Dir, "no-such-folder", "p.crsmp"));
         Call(f, "BtnFileHozonChange", true);
-        var t = new Timer { Interval = 300 };       // answers the 保存できません message box
-        t.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Modal) { t.Stop(); m.Close(); break; } };
-        t.Start();
+        var answered = CloseNextModal();            // the 保存できません message box
         Click(f, "BtnFileHozon_Click");
+        answered();
         Assert.True(Get<bool>(f, "AllChangeFrg"));
         Assert.True(Enabled(f, "BtnFileHozon"));
         f.Dispose();
