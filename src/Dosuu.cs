@@ -162,9 +162,8 @@ namespace QuaveLio
             bool ff;
             int iMin = -1;
 
-            // Only index 1 is checked for a minus sign. This is outside the try, so a string
-            // shorter than 2 characters throws.
-            if (st.Substring(1,1).Equals("-"))
+            // 先頭（空白を除く）の "-" は負の度数
+            if (st.TrimStart().StartsWith("-", StringComparison.Ordinal))
             { Mosuu = -1; }
 
             ff = true;

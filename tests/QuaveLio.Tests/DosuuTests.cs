@@ -45,6 +45,8 @@ public class DosuuTests
     [InlineData("35 30 36", 35.51)]               // degrees, minutes, seconds
     [InlineData("35°30′36.5″", 35.5101388889)]    // any non-digit separates; a 4th run is the seconds' fraction
     [InlineData("35.5", 35.5)]                    // two runs are decimal degrees ("35 30" is 35.3)
+    [InlineData("-35 30 36", -35.51)]             // a leading minus gives a negative degree
+    [InlineData("5", 5.0)]                        // one character
     public void TypedCoordinatesParse(string typed, double deg)
     {
         Assert.Equal(deg, Dosuu.GetDosuuFromString(typed), 9);
@@ -73,9 +75,7 @@ public class DosuuTests
     {
         var ex = Assert.Throws<Exception>(() => Dosuu.GetDosuuFromString("400"));
         Assert.Equal("度数を数値に変換できませんでした", ex.Message);
-        Assert.Throws<ArgumentOutOfRangeException>(() => Dosuu.GetDosuuFromString("5"));
 
         Assert.Equal(-1000, Dosuu.ZahyouHenkan("", "", "400"));
-        Assert.Equal(-1000, Dosuu.ZahyouHenkan("", "", "5"));
     }
 }
