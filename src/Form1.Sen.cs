@@ -371,9 +371,9 @@ namespace QuaveLio
 			if ((LayerIdouDialog.ShowDialog() == DialogResult.OK)) {
 				//20130122	moveloopを辞めducとデータ移動3目
 				for (int i = 0; i < OnMapLineList[0].Sens.Count; i++) {
-					// The same line objects are added to the target layer, and each addition is
+					// A copy of each line is added to the target layer, and each addition is
 					// logged in SenLayerIdouList by its new index.
-					OnMapLineList[LayerIdouDialog.ToLayer].Sens.Add(OnMapLineList[0].Sens[i]);
+					OnMapLineList[LayerIdouDialog.ToLayer].Sens.Add(new Senn(OnMapLineList[0].Sens[i]));
 					SenLayerIdou Buffer = new SenLayerIdou();   //strucureだって！
 					//20130122	最後に追加したのでサムで数えられる
 					Buffer.LayerNo = LayerIdouDialog.ToLayer;

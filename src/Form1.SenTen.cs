@@ -342,9 +342,9 @@ namespace QuaveLio {
             LayerIdouDialog.LineName = OnMapLineList[0].Sens[SenOnMouse.SenN].Name;
             if (LayerIdouDialog.ShowDialog() == DialogResult.OK)
             {
-                // The line is appended to the target layer before it is removed from layer 0, so
-                // SenOnMouse.SenN still points at it when it is read.
-                OnMapLineList[LayerIdouDialog.ToLayer].Sens.Add(OnMapLineList[0].Sens[SenOnMouse.SenN]);
+                // A copy of the line is appended to the target layer before the line is removed
+                // from layer 0, so SenOnMouse.SenN still points at it when it is read.
+                OnMapLineList[LayerIdouDialog.ToLayer].Sens.Add(new Senn(OnMapLineList[0].Sens[SenOnMouse.SenN]));
 
                 var SLITmp = new SenLayerIdou();
                 SLITmp.LayerNo = LayerIdouDialog.ToLayer;

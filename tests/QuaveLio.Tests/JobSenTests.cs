@@ -161,6 +161,29 @@ public class JobSenTests
     }
 
     [Fact]
+    public void LinesCopiedToAnotherLayerStayAsTheyWereWhenTheOriginalIsEdited()
+    {
+        Form1 f = LineMode();
+        Click(f, "btnSenSinki_Click");
+        Dbl(f, 100, 100); Dbl(f, 300, 100);
+        Type(f, "tbxSenName", "A");
+        Click(f, "btnSenEnd_Click");
+        var d = (Form)Get(f, "LayerIdouDialog");
+        AnswerOk(d, () => { ((ComboBox)Get(d, "comboBox1")).SelectedIndex = 1; ((RadioButton)Get(d, "rdbCopy")).Checked = true; });
+        Click(f, "btnSenZenRayer_Click");                             // 全線 to 線2, コピー
+        var pnl = Get(f, "PnlImage");
+        if (Get(f, "Grap1") == null) Set(f, "Grap1", ((Control)pnl).CreateGraphics());
+        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 201, 101, 0));
+        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 200, 100, 0));
+        Click(f, "mniSEdit_Click");                                   // 編集開始 on the line of 線1
+        Type(f, "tbxSenName", "B");
+        Click(f, "btnSenEnd_Click");
+        Assert.Equal("B", Lines(f).Single().Name);
+        Assert.Equal("A", Lines(f, 2).Single().Name);
+        f.Dispose();
+    }
+
+    [Fact]
     public void CsvTrackImportsAsVerticesAndExportsInShiftJis()
     {
         Form1 f = LineMode();
