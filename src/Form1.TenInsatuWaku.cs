@@ -527,13 +527,13 @@ namespace QuaveLio
 		private void InsatuHozon()
 		{
 			if (InsatuWakuNo >= AddPrnList.Count) {
-				AddPrnList.Add(InsatuWaku);
+				AddPrnList.Add(new PrintWaku(InsatuWaku));
 			} else {
 				AddPrnList[InsatuWakuNo].Copy(InsatuWaku);
 			}
 			if (ZahyouInFrg) {
-				for (int i = 0; i <= OnMapPrnList.Count - 1; i++) {
-					OnMapPrnList[i].Za.Copy(Point2KeiIdo(OnMapPrnList[i].Waku.X, OnMapPrnList[i].Waku.Y));
+				for (int i = 0; i <= AddPrnList.Count - 1; i++) {
+					AddPrnList[i].Za.Copy(Point2KeiIdo(AddPrnList[i].Waku.X, AddPrnList[i].Waku.Y));
 				}
 			}
 			PrnListSet(false);

@@ -147,6 +147,10 @@ public class JobPrintTests
         PrintWaku w = Waku(f);
         Assert.Equal(new Rectangle(400, 300, 150, 200), w.Waku);
         Assert.True(w.WakuSen);
+        // 保存 keeps the frame's corner as latitude/longitude too.
+        Click(f, "btnInsatuHozon_Click");
+        Zahyou za = Get<List<PrintWaku>>(f, "OnMapPrnList").Single().Za;
+        Assert.Equal((35 + 39 / 60.0, 139 + 42 / 60.0), (Math.Round(za.V, 9), Math.Round(za.H, 9)));
 
         // 出力 with the file name given in the save dialog.
         string jpg = Path.Combine(Dir, "frame.jpg");
