@@ -98,6 +98,15 @@ public class JobSenTests
         });
     }
 
+    // The mouse comes to rest on (x, y) of the map.
+    static void HoverLine(Form1 f, int x, int y)
+    {
+        var pnl = Get(f, "PnlImage");
+        if (Get(f, "Grap1") == null) Set(f, "Grap1", ((Control)pnl).CreateGraphics());   // as after the first paint
+        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, x + 1, y + 1, 0));
+        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+    }
+
     static List<Senn> Lines(Form1 f, int layer = 0) => Get<List<GamenLine>>(f, "OnMapLineList")[layer].Sens;
 
     [Fact]
@@ -139,12 +148,9 @@ public class JobSenTests
         Click(f, "btnSenSinki_Click");
         Dbl(f, 100, 100); Dbl(f, 300, 100); Dbl(f, 300, 300);
         Click(f, "btnSenEnd_Click");
-        var pnl = Get(f, "PnlImage");
-        if (Get(f, "Grap1") == null) Set(f, "Grap1", ((Control)pnl).CreateGraphics());   // as after the first paint
         // Hovering the first segment marks the line (the hit test reports it as STAdd.Sen) and
         // draws the layer's other lines, the one-vertex line among them.
-        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 201, 101, 0));
-        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 200, 100, 0));
+        HoverLine(f, 200, 100);
         Assert.Equal("CursorOn", Get(f, "EM").ToString());
         Click(f, "mniSEdit_Click");                                   // 編集開始
         Set(f, "MP", new Point(200, 100));
@@ -171,10 +177,7 @@ public class JobSenTests
         var d = (Form)Get(f, "LayerIdouDialog");
         AnswerOk(d, () => { ((ComboBox)Get(d, "comboBox1")).SelectedIndex = 1; ((RadioButton)Get(d, "rdbCopy")).Checked = true; });
         Click(f, "btnSenZenRayer_Click");                             // 全線 to 線2, コピー
-        var pnl = Get(f, "PnlImage");
-        if (Get(f, "Grap1") == null) Set(f, "Grap1", ((Control)pnl).CreateGraphics());
-        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 201, 101, 0));
-        Call(f, "PnlImage_MouseMove", pnl, new MouseEventArgs(MouseButtons.None, 0, 200, 100, 0));
+        HoverLine(f, 200, 100);
         Click(f, "mniSEdit_Click");                                   // 編集開始 on the line of 線1
         Type(f, "tbxSenName", "B");
         Click(f, "btnSenEnd_Click");
